@@ -1,0 +1,43 @@
+using System;
+
+namespace Selmetra.Calibration.Api.Models.DTOs
+{
+    /// <summary>
+    /// A short shape for an older service version, with ResultKey, PointKey, Ordinal and Status in
+    /// place of the full record's WorkOrderResultUID, PointUID, PointOrdinal and PointPassFail.
+    /// Renaming any of these changes the JSON sent to clients of that version.
+    /// </summary>
+    public class PointsV2DTO
+    {
+        public Guid ResultKey { get; set; }
+        public Guid PointKey { get; set; }
+        /// <summary>
+        /// Null when the point has no ordinal, as in the full record.
+        /// </summary>
+        public int? Ordinal { get; set; }
+        public string Description { get; set; }
+        public string FSC { get; set; }
+        public string Remarks { get; set; }
+        public string Status { get; set; }
+        public string CardinalPoint { get; set; }
+        public string CardinalPointUnit { get; set; }
+        public string Dut { get; set; }      
+        public string DutUnit { get; set; }
+        public string Reference { get; set; }
+        public string ReferenceUnit { get; set; }  
+        public string Error { get; set; } 
+        public string ErrorUnit { get; set; }
+        public string TolerancePositive { get; set; }
+        public string TolerancePositiveUnit { get; set; }
+        public string ToleranceNegative { get; set; }    
+        public string ToleranceNegativeUnit { get; set; }
+        public string GuardbandUpperLimit { get; set; } 
+        public string GuardbandUpperLimitUnit { get; set; } 
+        public string GuardbandLowerLimit { get; set; }
+        public string GuardbandLowerLimitUnit { get; set; } 
+        public string ExpandedUncertainty { get; set; }
+        public string ExpandedUncertaintyUnit { get; set; } 
+        public string TestStep { get; set; }
+       
+    }
+}
