@@ -10,7 +10,7 @@ namespace Selmetra.Calibration.Api.Helpers
     public static class SearchHelper
     {
         private static readonly MethodInfo startsWithMethod = typeof(string).GetMethod("StartsWith", new Type[] { typeof(string) });
-        private static readonly MethodInfo containsMethod = typeof(string).GetMethod("Contains");
+        private static readonly MethodInfo containsMethod = typeof(string).GetMethod("Contains", new Type[] { typeof(string) });
         
         public static object GetLambdaExpression(List<SearchField> fields, Type type)
         {

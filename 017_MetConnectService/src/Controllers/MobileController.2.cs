@@ -1,5 +1,4 @@
 using Selmetra.Calibration.Logger;
-using MetConnectService.Mco;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -9,6 +9,7 @@ using System.Web;
 using System.Web.Http;
 using Newtonsoft.Json;
 using Selmetra.Calibration.Logger;
+using Models = MetConnectService;
 
 namespace MetConnectService.Controllers
 {

@@ -1,20 +1,11 @@
 using System.Web;
 
-using Selmetra.Calibration.DataTransfer.Certificates.Csv;
-using Interfaces;
-using Selmetra.Calibration.WebService.Smithers;
-using Smithers.Wrappers;
-using PromptsForCalibration;
-using Selmetra.Calibration.PdfExport;
 using System.Web.Http;
 using System.Data.SqlClient;
 using Selmetra.Calibration.Encryption;
 
 using Selmetra.Calibration.Logger;
-using Selmetra.Calibration.DataTransfer.Certificates;
 using Selmetra.Calibration.DataTransfer;
-using Ionic.Zip;
-using PromptsForCalibration.PromptObjects;
 
 namespace MetConnectService.Helpers
 {
