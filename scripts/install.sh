@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Installs what the build, the tests and the run need (Debian packages).
 set -euo pipefail
-PACKAGES="mono-devel"
+PACKAGES="mono-devel postgresql"
 missing=""
 for p in $PACKAGES; do
   dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"

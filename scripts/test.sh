@@ -4,6 +4,7 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/install.sh || exit 1
+bash scripts/db.sh start || exit 1
 export MONO_IOMAP=all
 dotnet build Metcal.sln -nologo -v q || exit 1
 log=$(mktemp)
