@@ -34,8 +34,8 @@ namespace Metcal.Tests
         public void SecurityGroups_ReturnsGroupsWithMemberCounts()
         {
             Guid group = Guid.NewGuid(), user = Guid.NewGuid();
-            Database.Scalar("INSERT INTO securitygroups (nsecuritygroupuid, cgroupname, lsystemgroup, lactive, ldeleted, lapproved, ladded, naddfacilityuid, nadduseruid, taddtime, nupdatefacilityuid, nupdateuseruid, tupdatetime, tmobiletime) VALUES (@p0, @p1, 0, 1, 0, 1, 1, @p2, @p2, now(), @p2, @p2, now(), now())", group, "Group " + group, user);
-            Database.Scalar("INSERT INTO securitygroupmembers (nsecuritygroupmemberuid, nsecuritygroupuid, nuseruid, lactive, ldeleted, lapproved, ladded, naddfacilityuid, nadduseruid, taddtime, nupdatefacilityuid, nupdateuseruid, tupdatetime, tmobiletime) VALUES (@p0, @p1, @p2, 1, 0, 1, 1, @p2, @p2, now(), @p2, @p2, now(), now())", Guid.NewGuid(), group, user);
+            Database.Insert("securitygroups", new { nSecurityGroupUID = group, cGroupName = "Group " + group, lSystemGroup = 0 });
+            Database.Insert("securitygroupmembers", new { nSecurityGroupMemberUID = Guid.NewGuid(), nSecurityGroupUID = group, nUserUID = user });
 
             using (var context = new metconnectEntities())
             {
@@ -66,7 +66,7 @@ namespace Metcal.Tests
         private static Guid AddLicence(DateTime updated, string status)
         {
             Guid uid = Guid.NewGuid();
-            Database.Scalar("INSERT INTO licensedetails (nlicensedetailuid, nuseruid, cworkstation, capplication, cmodule, tlogintime, cstatus, lactive, ldeleted, lapproved, ladded, naddfacilityuid, nadduseruid, taddtime, nupdatefacilityuid, nupdateuseruid, tupdatetime, tmobiletime, nusecount) VALUES (@p0, @p0, 'WS', 'MET/CAL', 'Runtime', @p1, @p2, 1, 0, 1, 1, @p0, @p0, @p1, @p0, @p0, @p1, @p1, 1)", uid, updated, status);
+            Database.Insert("licensedetails", new { nLicenseDetailUID = uid, nUserUID = uid, cStatus = status, tLoginTime = updated, tUpdateTime = updated, nUseCount = 1 });
             return uid;
         }
     }

@@ -1,11 +1,17 @@
+using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data.Entity.Core.EntityClient;
+using System.Linq;
+using System.Net.Http;
+using System.Web.Http;
 using Npgsql;
 
 namespace Metcal.Tests
 {
     /// <summary>
-    /// Direct access to the local PostgreSQL that scripts/db.sh starts, for setting up rows.
+    /// Direct access to the local PostgreSQL that scripts/db.sh starts, for setting up rows, and an
+    /// in-memory client of the service's Web API configuration.
     /// </summary>
     internal static class Database
     {
@@ -22,6 +28,32 @@ namespace Metcal.Tests
                     command.Parameters.AddWithValue("p" + i, values[i]);
                 return command.ExecuteScalar();
             }
+        }
+
+        /// <summary>
+        /// Inserts an active row with the given columns; the audit columns get default values.
+        /// </summary>
+        public static void Insert(string table, object columns)
+        {
+            var values = new Dictionary<string, object>
+            {
+                ["lactive"] = 1, ["ldeleted"] = 0, ["lapproved"] = 1, ["ladded"] = 1,
+                ["naddfacilityuid"] = Guid.Empty, ["nadduseruid"] = Guid.Empty, ["taddtime"] = DateTime.UtcNow,
+                ["nupdatefacilityuid"] = Guid.Empty, ["nupdateuseruid"] = Guid.Empty, ["tupdatetime"] = DateTime.UtcNow,
+                ["tmobiletime"] = DateTime.UtcNow,
+            };
+            foreach (var property in columns.GetType().GetProperties())
+                values[property.Name.ToLowerInvariant()] = property.GetValue(columns);
+            var names = values.Keys.ToList();
+            Scalar($"INSERT INTO {table} ({string.Join(", ", names)}) VALUES ({string.Join(", ", names.Select((n, i) => "@p" + i))})",
+                names.Select(n => values[n]).ToArray());
+        }
+
+        public static HttpClient ServiceClient()
+        {
+            var config = new HttpConfiguration();
+            MetConnectService.WebApiConfig.Register(config);
+            return new HttpClient(new HttpServer(config)) { BaseAddress = new Uri("http://localhost/") };
         }
     }
 }
