@@ -91,7 +91,7 @@ CREATE TABLE IF NOT EXISTS assets (
     nimportuid uuid,
     cassignedcontact text,
     coptional1 text,
-    loptional int4 NOT NULL
+    loptional int4 NOT NULL DEFAULT 0
 );
 CREATE TABLE IF NOT EXISTS callsheetex (
     ncallsheetexuid uuid PRIMARY KEY,
@@ -522,8 +522,8 @@ CREATE TABLE IF NOT EXISTS callsheets (
     tmobiletime timestamp NOT NULL,
     tsystemupdatetime timestamp,
     nimportuid uuid,
-    loptional1 int4 NOT NULL,
-    loptional2 int4 NOT NULL,
+    loptional1 int4 NOT NULL DEFAULT 0,
+    loptional2 int4 NOT NULL DEFAULT 0,
     creturnedto text
 );
 CREATE TABLE IF NOT EXISTS labor (
@@ -1286,7 +1286,7 @@ CREATE TABLE IF NOT EXISTS procedures (
     tmobiletime timestamp NOT NULL,
     tsystemupdatetime timestamp,
     nimportuid uuid,
-    llocked int4 NOT NULL
+    llocked int4 NOT NULL DEFAULT 0
 );
 CREATE TABLE IF NOT EXISTS securitygroupfieldlinks (
     nsecuritygroupfieldlinkuid uuid PRIMARY KEY,
@@ -1403,7 +1403,7 @@ CREATE TABLE IF NOT EXISTS users (
     ctechstampnumber text,
     cpaygrade text,
     tlastlogin timestamp,
-    linspectionrate int4 NOT NULL,
+    linspectionrate int4 NOT NULL DEFAULT 0,
     lactive int4 NOT NULL,
     ldeleted int4 NOT NULL,
     lapproved int4 NOT NULL,
