@@ -19,6 +19,7 @@ namespace Npgsql
         private NpgsqlServices()
         {
             System.Data.Entity.Infrastructure.Interception.DbInterception.Add(new RowCountInterceptor());
+            System.Data.Entity.Infrastructure.Interception.DbInterception.Add(new DuplicateKeyInterceptor());
         }
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
