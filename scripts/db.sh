@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # The local PostgreSQL that stands in for the product's SQL Server: a private cluster under
 # .data/pg (git-ignored), listening on 127.0.0.1 only. "start" creates it if missing, creates
-# the database and loads the schema from 017_MetConnectService/Database; a second start reuses
+# the database and loads the schema from 017_MetConnectService/Database and 013_MetConnect/Database; a second start reuses
 # what is there. "stop" stops it.
 set -euo pipefail
 cd "$(dirname "$0")/.."
@@ -37,7 +37,7 @@ start)
   if [ "$($PSQL -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = '$METCAL_DB_NAME'")" != "1" ]; then
     $PSQL -d postgres -c "CREATE DATABASE $METCAL_DB_NAME"
   fi
-  for f in 017_MetConnectService/Database/*.sql; do
+  for f in 017_MetConnectService/Database/*.sql 013_MetConnect/Database/*.sql; do
     $PSQL -d "$METCAL_DB_NAME" -f "$f" >/dev/null
   done
   echo "PostgreSQL on 127.0.0.1:$METCAL_DB_PORT, database $METCAL_DB_NAME"

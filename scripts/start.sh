@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the solution, starts the database and serves the web programs on 127.0.0.1:
-# the service (017) at METCAL_SERVICE_PORT through Mono's FastCGI server behind nginx.
+# the service (017) at METCAL_SERVICE_PORT and the versioned API (013) at METCAL_API_PORT, through Mono's FastCGI server behind nginx.
 # scripts/stop.sh stops what this started.
 set -euo pipefail
 cd "$(dirname "$0")/.."
@@ -47,6 +47,7 @@ http {
   scgi_temp_path $RUN/nginx-scgi;
 CONF
 serve service 017_MetConnectService "$METCAL_SERVICE_PORT" $((METCAL_SERVICE_PORT + 1000))
+serve api 013_MetConnect "$METCAL_API_PORT" $((METCAL_API_PORT + 1000))
 echo "}" >> "$RUN/nginx.conf"
 nginx -c "$RUN/nginx.conf" -p "$RUN"
 
@@ -56,4 +57,9 @@ for i in $(seq 1 90); do
   [ "$code" = "401" ] && break
   sleep 1
 done
+for i in $(seq 1 90); do
+  code=$(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$METCAL_API_PORT/api/v5/point/byworkorderresultuid" || true)
+  case "$code" in 000|502|503) sleep 1 ;; *) break ;; esac
+done
 echo "Service: http://127.0.0.1:$METCAL_SERVICE_PORT/"
+echo "API:     http://127.0.0.1:$METCAL_API_PORT/ (help: /Help)"

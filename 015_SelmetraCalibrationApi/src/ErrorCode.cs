@@ -28,5 +28,27 @@ namespace Selmetra.Calibration.Api
         E109,
         [Description("E120")]
         E120,
+
+        // Names the versioned API's controllers use for the codes above.
+        [Description("")]
+        None = NONE,
+        [Description("")]
+        NoError = NONE,
+        [Description("E100")]
+        MissingParameters = E100,
+        [Description("E102")]
+        TooManyParameters = E102,
+        [Description("E105")]
+        InternalErrorUknown = E105,
+        [Description("E105")]
+        SQL_ERROR = E105,
+        [Description("E105")]
+        ServerError = E105,
+        [Description("E106")]
+        INVALID_RESULT_KEY = E106,
+        [Description("E120")]
+        Missing = E120,
+        [Description("E120")]
+        InvalidResult = E120,
     }
 }

@@ -48,7 +48,7 @@ namespace MetConnect.Controllers.v2
                 // Authorization is checked before the id is parsed, so an unauthorised caller gets
                 // the token error even for a malformed id. When the helper rejects the token, it
                 // fills in code and info.
-                if (!AuthorizationHelper.ValidateAuthorizationToken(Request.Headers, Authentication.Instance.SerialNumber, ref code, ref info))
+                if (!AuthorizationHelper.ValidateAuthorizationToken(Request.Headers, Authentication.Instance.SerialNumber, out code, out info))
                 {
                     return ResponseHelper.CreateResponse(Request, code, info);
                 }

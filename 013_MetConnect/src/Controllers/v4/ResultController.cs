@@ -6,14 +6,8 @@ using Asp.Versioning;
 using Selmetra.Calibration.Api.Models.Tables;
 using Selmetra.Calibration.Api.Models.DTOs;
 using Selmetra.Calibration.Logger;
-using evopdfmerge;
-using Selmetra.Calibration.Api.Models.DTO;
 using MetConnect.Helpers;
 using MetConnect.Models;
-using MetConnect.Models.Result;
-using Selmetra.Calibration.PdfExport;
-using MetConnect.Models.Standard;
-using MetConnect.Models.TolerancePolicy;
 
 namespace MetConnect.Controllers.v4
 {

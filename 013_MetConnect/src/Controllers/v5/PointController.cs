@@ -55,7 +55,7 @@ namespace MetConnect.Controllers.v5
                 // The token is checked against Authentication.Instance.SerialNumber. A false
                 // result returns the validator's own code and message. An exception from it, or
                 // from reading the header or serial number, becomes ServerError.
-                if (!AuthorizationHelper.ValidateAuthorizationToken(Request.Headers, Authentication.Instance.SerialNumber, ref errorCode, ref errorMessage))
+                if (!AuthorizationHelper.ValidateAuthorizationToken(Request.Headers, Authentication.Instance.SerialNumber, out errorCode, out errorMessage))
                 {
                     return ResponseHelper.CreateResponse(Request, errorCode, errorMessage);
                 }
@@ -164,7 +164,7 @@ namespace MetConnect.Controllers.v5
             {
                 // This check works the same as in the summary route and must pass before the GUID
                 // is parsed or the database is queried.
-                if (!AuthorizationHelper.ValidateAuthorizationToken(Request.Headers, Authentication.Instance.SerialNumber, ref errorCode, ref errorMessage))
+                if (!AuthorizationHelper.ValidateAuthorizationToken(Request.Headers, Authentication.Instance.SerialNumber, out errorCode, out errorMessage))
                 {
                     return ResponseHelper.CreateResponse(Request, errorCode, errorMessage);
                 }

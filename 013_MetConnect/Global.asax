@@ -1,0 +1,1 @@
+<%@ Application Codebehind="src/WebApiApplication.cs" Inherits="MetConnect.WebApiApplication" Language="C#" %>
