@@ -10,8 +10,8 @@ using Npgsql;
 namespace Metcal.Tests
 {
     /// <summary>
-    /// Direct access to the local PostgreSQL that scripts/db.sh starts, for setting up rows, and an
-    /// in-memory client of the service's Web API configuration.
+    /// Direct access to the local PostgreSQL that scripts/db.sh starts, for setting up rows, and in-memory
+    /// clients of the web programs' Web API configurations.
     /// </summary>
     internal static class Database
     {
@@ -51,8 +51,14 @@ namespace Metcal.Tests
 
         public static HttpClient ServiceClient()
         {
+            return Client(MetConnectService.WebApiConfig.Register);
+        }
+
+        /// <summary>An in-memory client of a Web API configuration set up by the given Register.</summary>
+        public static HttpClient Client(Action<HttpConfiguration> register)
+        {
             var config = new HttpConfiguration();
-            MetConnectService.WebApiConfig.Register(config);
+            register(config);
             return new HttpClient(new HttpServer(config)) { BaseAddress = new Uri("http://localhost/") };
         }
     }

@@ -122,9 +122,7 @@ namespace Metcal.Tests
 
         private static HttpClient Client()
         {
-            var config = new HttpConfiguration();
-            MetConnect.WebApiConfig.Register(config);
-            return new HttpClient(new HttpServer(config)) { BaseAddress = new Uri("http://localhost/") };
+            return Database.Client(MetConnect.WebApiConfig.Register);
         }
     }
 }

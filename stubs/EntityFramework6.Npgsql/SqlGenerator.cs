@@ -279,7 +279,8 @@ namespace Npgsql
 
         private string StoreType(TypeUsage type)
         {
-            return _manifest.GetStoreType(type).EdmType.Name == "byte" ? "int2" : _manifest.GetStoreType(type).EdmType.Name;
+            string name = _manifest.GetStoreType(type).EdmType.Name;
+            return name == "byte" ? "int2" : name;
         }
 
         private string NewAlias()
