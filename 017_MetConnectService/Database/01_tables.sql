@@ -1,4 +1,4 @@
--- Tables of the MET/CONNECT database that the service's jobs read and write (PostgreSQL).
+-- Tables of the database that the service's jobs read and write (PostgreSQL).
 -- Generated from the service's entity and result classes; identifiers are unquoted (lower case).
 CREATE SCHEMA IF NOT EXISTS dbo;
 SET search_path TO dbo;

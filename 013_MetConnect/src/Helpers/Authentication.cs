@@ -14,7 +14,7 @@ namespace MetConnect.Helpers
         }
 
         /// <summary>
-        /// The MET/CAL Solo serial number, from the SerialNumber setting; none when it is not set.
+        /// The serial number, from the SerialNumber setting; none when it is not set.
         /// </summary>
         public string SerialNumber => ConfigurationManager.AppSettings["SerialNumber"];
     }
