@@ -1,12 +1,13 @@
 #!/usr/bin/env bash
-# Stops what scripts/start.sh started: nginx, the FastCGI servers and (unless "web" is given) the database.
+# Stops what scripts/start.sh started: nginx, the FastCGI servers, the identity provider stand-in and
+# (unless "web" is given) the database.
 cd "$(dirname "$0")/.."
 RUN=.run
 if [ -f "$RUN/nginx.pid" ]; then
   nginx -c "$(pwd)/$RUN/nginx.conf" -p "$(pwd)/$RUN" -s stop 2>/dev/null || kill "$(cat "$RUN/nginx.pid")" 2>/dev/null
   rm -f "$RUN/nginx.pid"
 fi
-for pid in "$RUN"/*-fastcgi.pid; do
+for pid in "$RUN"/*-fastcgi.pid "$RUN"/saml2-idp.pid; do
   [ -f "$pid" ] || continue
   kill "$(cat "$pid")" 2>/dev/null
   rm -f "$pid"

@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data.Entity.Core.EntityClient;
 using System.Linq;
+using System.Reflection;
 using System.Net.Http;
 using System.Web.Http;
+using System.Web.Http.Dispatcher;
 using Npgsql;
 
 namespace Metcal.Tests
@@ -54,12 +56,31 @@ namespace Metcal.Tests
             return Client(MetConnectService.WebApiConfig.Register);
         }
 
-        /// <summary>An in-memory client of a Web API configuration set up by the given Register.</summary>
+        /// <summary>
+        /// An in-memory client of a Web API configuration set up by the given Register. Controllers are
+        /// looked up in the web program's own assembly, as in its bin folder: the test host also loads
+        /// desktop assemblies whose WPF types Mono can't load.
+        /// </summary>
         public static HttpClient Client(Action<HttpConfiguration> register)
         {
+            return new HttpClient(new HttpServer(Configuration(register))) { BaseAddress = new Uri("http://localhost/") };
+        }
+
+        public static HttpConfiguration Configuration(Action<HttpConfiguration> register)
+        {
             var config = new HttpConfiguration();
+            config.Services.Replace(typeof(IAssembliesResolver), new OwnAssembly(register.Method.DeclaringType.Assembly));
             register(config);
-            return new HttpClient(new HttpServer(config)) { BaseAddress = new Uri("http://localhost/") };
+            return config;
+        }
+
+        private class OwnAssembly : IAssembliesResolver
+        {
+            private readonly Assembly _assembly;
+
+            public OwnAssembly(Assembly assembly) { _assembly = assembly; }
+
+            public ICollection<Assembly> GetAssemblies() => new List<Assembly> { _assembly };
         }
     }
 }

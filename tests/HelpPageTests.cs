@@ -31,8 +31,7 @@ namespace Metcal.Tests
         [Fact]
         public void HelpIndex_ListsTheVersionedPointRoutes_AndApiFindsOneById()
         {
-            var config = new HttpConfiguration();
-            MetConnect.WebApiConfig.Register(config);
+            var config = Database.Configuration(MetConnect.WebApiConfig.Register);
             config.SetDocumentationProvider(new XmlDocumentationProvider(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MetConnect.xml")));
             config.EnsureInitialized();
             var help = new HelpController(config);

@@ -233,7 +233,7 @@ namespace Selmetra.Calibration.Metcal
 		{
 			var added = false;
 
-			var hash = Encryption.HashPassword(Encryption.Decrypt(
+			var hash = Encryption.FIPS.Encryption.HashPassword(Encryption.FIPS.Encryption.Decrypt(
 				"<ENCRYPTED_DEFAULT_PASSWORD>",
 				"<ENCRYPTION_KEY>",
 				"<ENCRYPTION_SALT>",

@@ -585,7 +585,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
                 // visibility see the new user's rights.
                 _metcalConfig.ResetPermissions();
 
-                _runner.TriggerEvent<Events.EventStatusBarInfo>(new Events.EventStatusBarInfo(Events.StatusBarItemType.UserName, McRegistry.MetcalStorage.UserFullName));
+                _runner.TriggerEvent<Events.EventStatusBarInfo>(new Events.EventStatusBarInfo(Events.StatusBarItemType.UserName, global::Metcal.McRegistry.MetcalStorage.UserFullName));
 
                 _runner.TriggerEvent<Events.EventLogInAsNewUser>(new Events.EventLogInAsNewUser());
             }
@@ -854,7 +854,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
 
         public void ShowChangePassword()
         {
-            var storage = McRegistry.MetcalStorage;
+            var storage = global::Metcal.McRegistry.MetcalStorage;
             var userAccount = App.RunTime.GetUserAccount(Guid.Parse(storage.UserId));
             if (userAccount != null)
             {

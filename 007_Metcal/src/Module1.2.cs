@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Metcal;
 using Selmetra.Calibration.Configuration;
 using Selmetra.Calibration.Metcal;
 using Selmetra.Calibration.Metcal.Configuration;
@@ -584,8 +585,8 @@ internal partial class Module1
         string[] text;
         string instrumentConfigIni;
         string metcalIni = null;
-        Metteam.Client.ConfigFile metcalConfigFile = null;
-        Metteam.Client.ConfigFile instrumentConfigFile = null;
+        MetConnectService.ConfigFile metcalConfigFile = null;
+        MetConnectService.ConfigFile instrumentConfigFile = null;
         IDictionary<string, string> systemDefaults = null;
 
         MCLogger.Log("db_retrieveConfigFiles", LogVerbosity.Verbose);
@@ -598,7 +599,7 @@ internal partial class Module1
 
         // Notes are always refreshed from the download, even when notesOnly is set, and fall back
         // to an empty string when nothing comes back.
-        metcalConfigFile = (Metteam.Client.ConfigFile)mcs().DownloadConfigFile(metcalIni, computerName, friendlyName, true);
+        metcalConfigFile = (MetConnectService.ConfigFile)mcs().DownloadConfigFile(metcalIni, computerName, friendlyName, true);
         CommonTools.WorkstationNotes = (metcalConfigFile == null) ? string.Empty : (string)metcalConfigFile.mNotes;
 
         if (!notesOnly)
@@ -618,7 +619,7 @@ internal partial class Module1
             // This download uses metcal.ini and its result is only checked for null before being
             // replaced by the instrument file download below. A null result here stops the process
             // with -1 before metcal.ini is read from disk.
-            instrumentConfigFile = (Metteam.Client.ConfigFile)mcs().DownloadConfigFile(metcalIni, computerName, friendlyName, false);
+            instrumentConfigFile = (MetConnectService.ConfigFile)mcs().DownloadConfigFile(metcalIni, computerName, friendlyName, false);
             if (instrumentConfigFile == null)
             {
                 return -1;
@@ -647,7 +648,7 @@ internal partial class Module1
             }
 
             // Download the instrument configuration file using the path stored in metcal.ini
-            instrumentConfigFile = (Metteam.Client.ConfigFile)mcs().DownloadConfigFile(instrumentConfigIni, computerName, friendlyName, false);
+            instrumentConfigFile = (MetConnectService.ConfigFile)mcs().DownloadConfigFile(instrumentConfigIni, computerName, friendlyName, false);
 
             if (instrumentConfigFile == null)
             {

@@ -13,7 +13,7 @@ using GuidHelper;
 using mcc;
 using Metcal.Storage;
 using Metteam.Client;
-using File = Metteam.Client.File;
+using File = MetConnectService.File;
 using Metcal.i18n;
 
 namespace Metteam.Storage
@@ -25,7 +25,7 @@ namespace Metteam.Storage
             StorageLogger.Log("SaveProcedureData", LogVerbosity.Maximum);
 
             var linked = false;
-            Client.Procedure procedure = null;
+            Procedure procedure = null;
             Guid? procedure_FileUID = null;
 
             var hash = string.Empty;

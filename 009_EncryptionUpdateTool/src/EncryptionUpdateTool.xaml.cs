@@ -1,4 +1,5 @@
 using Selmetra.Calibration.Encryption.FIPS;
+using Selmetra.Calibration.Metcal.Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,6 +4,7 @@ namespace MetConnectService
 {
     using System;
     
+    [System.Data.Services.Common.DataServiceKey("nAssetServiceUID")]
     public class AssetService
     {
         public System.Guid nAssetServiceUID { get; set; }

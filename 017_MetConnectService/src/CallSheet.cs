@@ -5,6 +5,7 @@ namespace MetConnectService
     using System;
     using System.Collections.Generic;
     
+    [System.Data.Services.Common.DataServiceKey("nCallSheetUID")]
     public class CallSheet
     {
         public CallSheet()

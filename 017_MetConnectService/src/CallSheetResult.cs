@@ -7,6 +7,7 @@ namespace MetConnectService
     /// One calibration run result within a call sheet. The non-nullable Guid keys and audit stamps
     /// are always present. Procedure, technician and facility links are nullable and may be absent.
     /// </summary>
+    [System.Data.Services.Common.DataServiceKey("nCallSheetResultUID")]
     public class CallSheetResult
     {
         /// <summary>

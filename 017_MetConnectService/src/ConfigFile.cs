@@ -6,6 +6,7 @@ namespace MetConnectService
     /// A stored configuration file kept as raw bytes, with its name, type and the machine it came
     /// from.
     /// </summary>
+    [System.Data.Services.Common.DataServiceKey("nConfigFileUID")]
     public class ConfigFile
     {
         public System.Guid nConfigFileUID { get; set; }

@@ -7,6 +7,7 @@ namespace MetConnectService
     /// A stored document, held as bytes in iFile or referenced by path, with an access level and
     /// links to procedures and service sheets.
     /// </summary>
+    [System.Data.Services.Common.DataServiceKey("nFileUID")]
     public class File
     {
         public File()

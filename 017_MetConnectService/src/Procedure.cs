@@ -5,6 +5,7 @@ namespace MetConnectService {
     /// <summary>
     /// A calibration procedure document that call sheets, their results and type defaults refer to.
     /// </summary>
+    [System.Data.Services.Common.DataServiceKey("nProcedureUID")]
     public class Procedure {
         public Procedure () {
             // The collections start empty so code can add to them on a new entity without a null

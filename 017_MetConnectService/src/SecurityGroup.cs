@@ -6,6 +6,7 @@ namespace MetConnectService {
     /// A named permission group. Users join it through SecurityGroupMember, and it reaches fields
     /// through SecurityGroupFieldLinks.
     /// </summary>
+    [System.Data.Services.Common.DataServiceKey("nSecurityGroupUID")]
     public class SecurityGroup {
         public SecurityGroup() {
             // Both join collections start empty, so members and links can be added before the

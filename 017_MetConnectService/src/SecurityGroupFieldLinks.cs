@@ -5,6 +5,7 @@ namespace MetConnectService {
     /// A join row that links one security group to one UCIData field. Both foreign keys are
     /// required.
     /// </summary>
+    [System.Data.Services.Common.DataServiceKey("nSecurityGroupFieldLinkUID")]
     public class SecurityGroupFieldLinks {
         public Guid nSecurityGroupFieldLinkUID { get; set; }
         public Guid nSecurityGroupUID { get; set; }

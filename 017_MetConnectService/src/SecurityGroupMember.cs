@@ -5,6 +5,7 @@ namespace MetConnectService {
     /// A join row that puts one user into one security group. Both keys are required, non-nullable
     /// Guids.
     /// </summary>
+    [System.Data.Services.Common.DataServiceKey("nSecurityGroupMemberUID")]
     public class SecurityGroupMember {
         public Guid nSecurityGroupMemberUID { get; set; }
         public Guid nSecurityGroupUID { get; set; }

@@ -7,6 +7,7 @@ namespace MetConnectService
     /// Default procedure settings for an instrument type. Each row links nTypeUID to nProcedureUID,
     /// with optional timing and price defaults.
     /// </summary>
+    [System.Data.Services.Common.DataServiceKey("nTypeProcedureDefaultUID")]
     public class TypeProcedureDefault
     {
         /// <summary>

@@ -9,6 +9,7 @@ namespace MetConnectService
     /// columns shows up as several numbered collections of the same type. That is why there are
     /// thirty CallSheetResultEx collections and sixty PointExNumeric collections.
     /// </summary>
+    [System.Data.Services.Common.DataServiceKey("nUnitUID")]
     public class Unit
     {
         /// <summary>

@@ -4,6 +4,7 @@ namespace MetConnectService
     using System.Collections.Generic;
     using Newtonsoft.Json;
     
+    [System.Data.Services.Common.DataServiceKey("nUserUID")]
     public class User
     {
         /// <summary>

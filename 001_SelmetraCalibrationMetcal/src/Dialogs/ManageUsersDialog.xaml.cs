@@ -295,7 +295,7 @@ namespace Selmetra.Calibration.Metcal.Dialogs
 			// counts as cancelled.
 			if (dlg.DialogResult.GetValueOrDefault())
 			{
-				return _app.AddUpdateUserAccount(dlg.User);
+				return _app.AddUpdateUserAccount(dlg.User, false);
 			}
 			else
 			{

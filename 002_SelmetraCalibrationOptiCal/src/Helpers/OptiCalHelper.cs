@@ -5,7 +5,7 @@ namespace Selmetra.Calibration.OptiCal.Helpers
 {
     public static class OptiCalHelper
     {
-        public static BitmapImage BytesToBitmapImage(byte[] bytes)
+        public static BitmapImage BytesToBitmapImage(this byte[] bytes)
         {
             // Empty or null input gives null, so callers must handle a missing picture.
             if (bytes == null || bytes.Length == 0) return null;

@@ -27,6 +27,17 @@ namespace Selmetra.Calibration.Metcal.Events
         YesNo = 0x5,
         YesYesToAllNoCancel = 0x47,
         YesNoTerminate = 0x15,
-        OkCancel = 0x60
+        OkCancel = 0x60,
+        // Names callers use for the single buttons.
+        NoButtons = None,
+        YesButton = Yes,
+        YesToAllButton = YesToAll,
+        NoButton = No,
+        AdvanceButton = Advance,
+        TerminateButton = Terminate,
+        OkButton = Ok,
+        CancelButton = Cancel,
+        Custom1Button = Custom1,
+        Custom2Button = Custom2
     }
 }

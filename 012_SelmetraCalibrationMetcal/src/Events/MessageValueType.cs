@@ -9,6 +9,7 @@ namespace Selmetra.Calibration.Metcal.Events
     {
         None = 0,
         String = 1,
-        Numeric = 2
+        Numeric = 2,
+        NoValue = None
     }
 }

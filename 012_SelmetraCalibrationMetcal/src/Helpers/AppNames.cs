@@ -22,5 +22,23 @@ namespace Selmetra.Calibration.Metcal.Helpers
         Normal,
         [Description("Minimum")]
         Minimum,
+        /// <summary>
+        /// Names callers use, sharing the value of the level they mean. As a setting, Detailed (High)
+        /// writes every message and Minimum (Low) only those logged at Minimum; Off writes none, and
+        /// a message logged at Off is never written.
+        /// </summary>
+        Verbose = Detailed,
+        Debug = Detailed,
+        Maximum = Detailed,
+        [Description("High")]
+        High = Detailed,
+        Info = Normal,
+        Medium = Normal,
+        Warning = Minimum,
+        Error = Minimum,
+        [Description("Low")]
+        Low = Minimum,
+        [Description("Off")]
+        Off = 3,
     }
 }

@@ -7,6 +7,7 @@ namespace Selmetra.Calibration.Metcal.Helpers
     {
         METCAL,
         METCAL_EDITOR,
-        METTEAM
+        METTEAM,
+        Runtime = METCAL
     }
 }

@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+using Selmetra.Calibration.Metcal;
+using Selmetra.Calibration.Metcal.Configuration;
+using Selmetra.Calibration.Metcal.Helpers;
+using Selmetra.Calibration.Metcal.ViewModels;
+using Xunit;
+
+namespace Metcal.Tests
+{
+    /// <summary>
+    /// The runtime program's command line (005): what MCRuntimeViewModel reads from the process
+    /// command line and hands to LogOn reaches Cmd through MetcalClassic.
+    /// </summary>
+    [Collection("MetcalConfigurationManager")]
+    public class RuntimeProgramTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "metcal-mcrt-" + Guid.NewGuid().ToString("N"));
+        private readonly string[] _args = Environment.GetCommandLineArgs();
+
+        // The process command line is Mono's main arguments: these tests make them those of the
+        // runtime program.
+        [DllImport("__Internal")]
+        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        public RuntimeProgramTests()
+        {
+            Directory.CreateDirectory(_dir);
+            string metcalIni = Path.Combine(_dir, "metcal.ini");
+            File.WriteAllText(metcalIni, $"[Startup]\nshared_directory={_dir}\nstorage=MetConnect\nmetconnect_url=http://127.0.0.1:8017/\n");
+            var mcm = new MetcalConfigurationManager(metcalIni);
+            Assert.True(mcm.LoadSettings());
+            MetcalConfigurationManager.Instance = mcm;
+            Cmd.Clear();
+            McRegistry.MetcalStorage = null;
+            CommonTools.SetLaunchedUsingUrlProtocolHandler(false);
+        }
+
+        public void Dispose()
+        {
+            mono_runtime_set_main_args(_args.Length, _args);
+            Directory.Delete(_dir, true);
+        }
+
+        // Starts the runtime program with the given arguments up to the log-on: MCRuntimeViewModel's
+        // own reading of the command line, then MetcalClassic.LogOn (the MetConnect storage
+        // stand-in refuses the sign-in after the command line is read).
+        private static string LogOn(params string[] args)
+        {
+            mono_runtime_set_main_args(args.Length, args);
+            var viewModel = FormatterServices.GetUninitializedObject(typeof(MCRuntimeViewModel));
+            var commandLine = (string)typeof(MCRuntimeViewModel).GetMethod("getCommandLineArgs", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewModel, null);
+            var app = new MetcalClassic(new CommandRunner(new Caliburn.Micro.EventAggregator()), null);
+            Assert.False(app.LogOn(commandLine));
+            app.Dispose();
+            return commandLine;
+        }
+
+        [Fact]
+        public void UrlProtocolLaunch_IsUnescapedAndReachesCmd()
+        {
+            string commandLine = LogOn("/opt/runtime/mcrt.exe", "mcruntime:/-A%20A17%20-x%20%22/procs/My%20Proc.pxe%22%20-w%20WO%279");
+
+            Assert.Equal("-A A17 -x \"/procs/My Proc.pxe\" -w WO'9", commandLine);
+            Assert.True(CommonTools.LaunchedUsingUrlProtocolHandler);
+            Assert.Equal("A17", Cmd.Asset);
+            Assert.Equal("/procs/My Proc.pxe", Cmd.Pxe);
+            Assert.Equal("WO'9", Cmd.WorkOrder);
+        }
+
+        [Fact]
+        public void QuotedUrl_AfterAProgramPathWithSpaces_IsUnquoted()
+        {
+            // The path and the URL each hold a space, so both come quoted in the command line.
+            string commandLine = LogOn("/opt/run time/mcrt.exe", "mcruntime:/-w WO-9");
+
+            Assert.Equal("-w WO-9", commandLine);
+            Assert.True(CommonTools.LaunchedUsingUrlProtocolHandler);
+            Assert.Equal("WO-9", Cmd.WorkOrder);
+        }
+
+        [Fact]
+        public void PlainCommandLine_KeepsItsSwitchesAndIsNoUrlLaunch()
+        {
+            string commandLine = LogOn("/opt/runtime/mcrt.exe", "-u", "bob", "-A", "A17");
+
+            Assert.Equal("-u bob -A A17", commandLine);
+            Assert.False(CommonTools.LaunchedUsingUrlProtocolHandler);
+            Assert.Equal("bob", Cmd.UserName);
+            Assert.Equal("A17", Cmd.Asset);
+        }
+    }
+}
