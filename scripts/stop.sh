@@ -9,7 +9,10 @@ if [ -f "$RUN/nginx.pid" ]; then
 fi
 for pid in "$RUN"/*-fastcgi.pid "$RUN"/saml2-idp.pid; do
   [ -f "$pid" ] || continue
-  kill "$(cat "$pid")" 2>/dev/null
+  p=$(cat "$pid")
+  kill "$p" 2>/dev/null
+  # A restart binds the same ports: wait until the process has gone.
+  for i in $(seq 1 30); do kill -0 "$p" 2>/dev/null || break; sleep 0.5; done
   rm -f "$pid"
 done
 [ "${1:-}" = "web" ] || bash scripts/db.sh stop
