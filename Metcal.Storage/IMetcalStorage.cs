@@ -68,7 +68,7 @@ namespace Metcal.Storage
         /// notesOnly) and returns its stored record, or null when there is none.
         /// </summary>
         object DownloadConfigFile(string filePath, string computerName, string friendlyName, bool notesOnly);
-        /// <summary>The stored workstation configurations, keyed by workstation name.</summary>
+        /// <summary>The stored workstation configurations, keyed by "&lt;workstation name&gt;_&lt;computer name&gt;".</summary>
         IDictionary<string, ConfigFileItem> GetWorkstationConfigFileList(bool activeOnly);
         bool DeleteConfigFiles(string computerName, string friendlyName);
 

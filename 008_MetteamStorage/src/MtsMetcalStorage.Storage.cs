@@ -582,8 +582,8 @@ namespace Metteam.Storage
         public IDictionary<string, ConfigFileItem> GetWorkstationConfigFileList(bool activeOnly)
         {
             return dataContext.ConfigFiles.Where(c => c.lDeleted == 0).ToList().Where(c => !activeOnly || c.lActive != 0)
-                .GroupBy(c => c.cWorkstationName ?? string.Empty)
-                .ToDictionary(g => g.Key, g => new ConfigFileItem { ComputerName = g.First().cComputerName, WorkstationName = g.Key, Notes = g.Select(c => c.mNotes).FirstOrDefault(n => !string.IsNullOrEmpty(n)) });
+                .GroupBy(c => (c.cWorkstationName ?? string.Empty) + "_" + c.cComputerName)
+                .ToDictionary(g => g.Key, g => new ConfigFileItem { ComputerName = g.First().cComputerName, WorkstationName = g.First().cWorkstationName ?? string.Empty, Notes = g.Select(c => c.mNotes).FirstOrDefault(n => !string.IsNullOrEmpty(n)) });
         }
 
         public bool DeleteConfigFiles(string computerName, string friendlyName)
