@@ -16,20 +16,32 @@ namespace Selmetra.Calibration.Metcal.McRegistry
         /// <summary>The stored OptiCal API key; empty when none is stored.</summary>
         public static string GetOptiCalApiKey()
         {
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(KEY_PATH))
-            {
-                return key?.GetValue(OPTICAL_API_KEY) as string ?? string.Empty;
-            }
+            return ReadValue(OPTICAL_API_KEY);
         }
 
         /// <summary>Stores the key as given (null as empty); false when the registry cannot be written.</summary>
         public static bool SetOptiCalApiKey(string apiKey)
         {
+            return WriteValue(OPTICAL_API_KEY, apiKey);
+        }
+
+        /// <summary>The text stored under name; empty when none is stored.</summary>
+        internal static string ReadValue(string name)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(KEY_PATH))
+            {
+                return key?.GetValue(name) as string ?? string.Empty;
+            }
+        }
+
+        /// <summary>Stores the text (null as empty) under name; false when the registry cannot be written.</summary>
+        internal static bool WriteValue(string name, string value)
+        {
             try
             {
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey(KEY_PATH))
                 {
-                    key.SetValue(OPTICAL_API_KEY, apiKey ?? string.Empty, RegistryValueKind.String);
+                    key.SetValue(name, value ?? string.Empty, RegistryValueKind.String);
                 }
                 return true;
             }
