@@ -28,6 +28,12 @@ namespace Metcal.Storage
 
         /// <summary>Returns null when the asset is not found.</summary>
         IAsset GetAsset(string assetNumber, bool showErrors);
+        /// <summary>The asset of the work order; null when there is none.</summary>
+        IAsset GetAssetByWorkOrder(string workOrderNumber);
+        /// <summary>The procedures stored for the asset type, in their order: each type-procedure default's uid with its procedure's name.</summary>
+        IList<KeyValuePair<string, string>> GetProceduresForType(string typeUid);
+        /// <summary>The name of the type-procedure default's procedure; null when there is none.</summary>
+        string GetProcedureNameByTpdUid(string tpdUid);
         int GetCalibrationCount(string assetNumber);
         List<AssetIntervalInfo> GetAllAssetsIntervalInfo(string instrumentList);
         bool SaveAssetIntervalInfo(AssetIntervalInfo assetIntervalInfo);
@@ -71,8 +77,5 @@ namespace Metcal.Storage
         /// <summary>The stored workstation configurations, keyed by "&lt;workstation name&gt;_&lt;computer name&gt;".</summary>
         IDictionary<string, ConfigFileItem> GetWorkstationConfigFileList(bool activeOnly);
         bool DeleteConfigFiles(string computerName, string friendlyName);
-
-        string GetOptiCalApiKey();
-        bool SetOptiCalApiKey(string apiKey);
     }
 }

@@ -1,8 +1,11 @@
 using System;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using System.Text;
 using Selmetra.Calibration.Metcal;
 using Selmetra.Calibration.Metcal.Configuration;
+using Selmetra.Calibration.Metcal.Helpers;
 using Xunit;
 
 namespace Metcal.Tests
@@ -162,6 +165,30 @@ namespace Metcal.Tests
             Assert.Equal(" 120 V", rest);
             Assert.Equal(0, EditDecimal("042", 0, 99, out rest));
             Assert.Equal(0, EditDecimal(" V", 0, 99, out rest));
+        }
+
+        [Fact]
+        public void LogFileArchive_HoldsTheProgramsLogFiles()
+        {
+            UseSettings("[startup]\nstorage=MetConnect\nmetconnect=http://127.0.0.1:8017/\n");
+            Assert.Equal(1, Module1.db_configureBackend());
+            string mark = "log archive " + Guid.NewGuid();
+            MCLogger.Log(mark, LogVerbosity.Minimum);
+
+            string zip = Module1.createLogFileArchive();
+            try
+            {
+                using (ZipArchive archive = ZipFile.OpenRead(zip))
+                using (var reader = new StreamReader(archive.GetEntry($"metcal_{DateTime.Now:yyyyMMdd}.log").Open()))
+                {
+                    Assert.Contains(mark, reader.ReadToEnd());
+                    Assert.Equal(Directory.GetFiles(MCLogger.Instance.LogDirectory).Length, archive.Entries.Count(e => !e.FullName.StartsWith("storage/")));
+                }
+            }
+            finally
+            {
+                File.Delete(zip);
+            }
         }
 
         private static unsafe ushort FindXref(string text, out string rest)

@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
+using Caliburn.Micro;
 using Selmetra.Calibration.Metcal;
 using Selmetra.Calibration.Metcal.Configuration;
 using Selmetra.Calibration.Metcal.Helpers;
@@ -57,6 +58,49 @@ namespace Metcal.Tests
             Assert.False(app.LogOn(commandLine));
             app.Dispose();
             return commandLine;
+        }
+
+        [Fact]
+        public void UnreadableSettingsFile_IsMetWhereTheStartCatchesIt()
+        {
+            // A settings file that exists and can't be read, as the manager's first use leaves it:
+            // MCRuntimeViewModel's field reads it without a throw, and creating the runtime in its
+            // try throws (composing the view model itself needs WPF).
+            var mcm = new MetcalConfigurationManager("/proc/self/mem");
+            Assert.False(mcm.LoadSettings());
+            MetcalConfigurationManager.Instance = mcm;
+
+            Assert.Same(mcm, MetcalConfigurationManager.Instance);
+            var error = Assert.Throws<Selmetra.Calibration.Metcal.Exceptions.MetcalINIException>(() => new MetcalClassic(new CommandRunner(new EventAggregator()), null));
+            Assert.Equal(mcm.MessageQueue, error.Message);
+        }
+
+        [Fact]
+        public void SimulationSwitch_LeavesTheModeInTheSettingsFile()
+        {
+            Module1.setMetTeam(false);
+            var events = new Published();
+            var viewModel = (MCRuntimeViewModel)FormatterServices.GetUninitializedObject(typeof(MCRuntimeViewModel));
+            typeof(MCRuntimeViewModel).GetField("_runner", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(viewModel, new CommandRunner(events));
+
+            viewModel.ToggleSimulationMode();
+            var reread = new MetcalConfigurationManager(MetcalConfigurationManager.Instance.FileName);
+            Assert.True(reread.LoadSettings());
+            Assert.Equal("demo", reread.SimulationMode);
+
+            viewModel.ToggleSimulationMode();
+            Assert.True(reread.LoadSettings());
+            Assert.Equal("real", reread.SimulationMode);
+            Assert.Equal(2, events.Messages.Count);
+        }
+
+        // Takes what the screens publish without handing it to WPF's dispatcher.
+        private class Published : IEventAggregator
+        {
+            public readonly System.Collections.Generic.List<object> Messages = new System.Collections.Generic.List<object>();
+            public void Subscribe(object subscriber) { }
+            public void Unsubscribe(object subscriber) { }
+            public void Publish(object message, Action<Action> marshal) => Messages.Add(message);
         }
 
         [Fact]

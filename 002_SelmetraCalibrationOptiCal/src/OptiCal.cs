@@ -16,11 +16,13 @@ namespace Selmetra.Calibration.OptiCal
     public static partial class OptiCal
     {
         private static readonly HttpClient _http = new HttpClient();
-        private static string _serverUrl = OptiCalConstants.DEFAULT_SERVER_URL;
-        private static string _apiKey;
+        private static readonly string _serverUrl = OptiCalConstants.DEFAULT_SERVER_URL;
         private static string _sessionId;
 
         public static Logger.Logger Logger { get; set; }
+
+        /// <summary>Gives the API key the program stores; read at each call, so a key stored later is used.</summary>
+        public static Func<string> ApiKeySource { get; set; }
 
         public static OptiCalReadingResult LastReading { get; private set; }
 
@@ -77,13 +79,14 @@ namespace Selmetra.Calibration.OptiCal
 
         private static async Task<JObject> PostAsync(string path, JObject body)
         {
-            if (!IsValidApiKeyFormat(_apiKey))
+            string apiKey = ApiKeySource?.Invoke();
+            if (!IsValidApiKeyFormat(apiKey))
             {
                 throw new OptiCalException(OptiCalError.ConfigurationError.ToString() + ": no valid API key");
             }
             using (var request = new HttpRequestMessage(HttpMethod.Post, _serverUrl.TrimEnd('/') + path))
             {
-                request.Headers.Add(OptiCalConstants.HEADER_API_KEY, _apiKey);
+                request.Headers.Add(OptiCalConstants.HEADER_API_KEY, apiKey.Trim());
                 if (_sessionId != null)
                 {
                     request.Headers.Add(OptiCalConstants.HEADER_SESSION_ID, _sessionId);

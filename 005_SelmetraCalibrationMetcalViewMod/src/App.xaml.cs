@@ -1,9 +1,11 @@
+using System;
 using System.ComponentModel.Composition;
 using System.ComponentModel.Composition.Hosting;
 using System.Linq;
 using System.Windows;
 using Caliburn.Micro;
 using Selmetra.Calibration.Metcal.Dialogs;
+using Selmetra.Calibration.Metcal.Events;
 using Selmetra.Calibration.Metcal.Helpers;
 using Selmetra.Calibration.Metcal.Interfaces;
 using Selmetra.Calibration.Metcal.ViewModels;
@@ -28,13 +30,16 @@ namespace Selmetra.Calibration.Metcal
             // Dialogs shown while starting (log-on, messages) must not end the program when they close.
             ShutdownMode = ShutdownMode.OnExplicitShutdown;
             MetcalClassic.EngineViewModelFactory = runner => new RunTimeEngineViewModel(runner);
+            OptiCal.OptiCal.ApiKeySource = McRegistry.MetcalStorage.GetOptiCalApiKey;
+            HHInterop.HtmlHelp_SetHelpFilePath(AppDomain.CurrentDomain.BaseDirectory);
 
             MCRuntimeViewModel viewModel = null;
+            var events = new EventAggregator();
             try
             {
                 var container = new CompositionContainer(new AssemblyCatalog(typeof(App).Assembly));
                 container.ComposeExportedValue<IWindowManager>(new WindowManager());
-                container.ComposeExportedValue<IEventAggregator>(new EventAggregator());
+                container.ComposeExportedValue<IEventAggregator>(events);
                 viewModel = container.GetExportedValue<MCRuntimeViewModel>();
             }
             catch (CompositionException exception) when (MCRuntimeViewModel.MetcalINIExceptionThrown())
@@ -55,6 +60,14 @@ namespace Selmetra.Calibration.Metcal
             MainWindow = view;
             ShutdownMode = ShutdownMode.OnMainWindowClose;
             view.Show();
+
+            // Started to run a procedure (from its own command line or a CMMS call): the Run tab's
+            // engine view model starts it.
+            if (CommonTools.AutoRun_Local || CommonTools.AutoRun_CmmsSystem)
+            {
+                RunTime.Engine.AutoRun = true;
+                events.PublishOnUIThread(new EventUpdateButtonStates());
+            }
         }
 
         protected override void OnExit(ExitEventArgs e)

@@ -90,6 +90,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
                 // exception occurs both static flags are set before rethrowing, so the caller can
                 // still query MetcalINIExceptionThrown and MustShutdown after construction fails.
                 App.RunTime = new MetcalClassic(_runner, _windowManager);
+                global::Metcal.RunTime.SetHasGui(true);
             }
             catch (Exceptions.MetcalINIException)
             {
@@ -1039,6 +1040,9 @@ namespace Selmetra.Calibration.Metcal.ViewModels
                 this.NotifyOfPropertyChange(() => this.ShowSimulationImage);
 
                 global::Metcal.RunTime.ToggleDemoMode();
+                // The mode SetSimulationStatus reads at the next start, saved before the files are persisted.
+                MetcalConfigurationManager.Instance.SimulationMode = value ? "demo" : "real";
+                MetcalConfigurationManager.Instance.SaveSetting(Configuration.Enums.MetcalIniKey.SimulationMode);
                 UpdateAndPersistIniFile();
 
                 // Also ADD and Update the Registry (since onOff is short vs bool, use negation)

@@ -16,7 +16,6 @@ namespace Selmetra.Calibration.Metcal
     public class MetcalClassic : IRunTimeApp, IRunTimeEngine
     {
         private readonly RunTime _runTime;
-        private readonly IWindowManager _windowManager;
         private readonly CommandRunner _runner;
         private IRunTimeEngineViewModel _engineViewModel;
 
@@ -24,7 +23,6 @@ namespace Selmetra.Calibration.Metcal
         {
             _runTime = new RunTime(runner);
             _runner = runner;
-            _windowManager = windowManager;
             Engine = this;
         }
 
@@ -78,7 +76,12 @@ namespace Selmetra.Calibration.Metcal
 
         public bool UpdateProcedureInfo(string selectedProcedureName, string tpdUid, bool isByAsset) => _runTime.UpdateProcedureInfo(selectedProcedureName, tpdUid, isByAsset);
         public void VoidSelectedProcedure() => _runTime.VoidSelectedProcedure();
-        public void Dispose() => _runTime.Dispose();
+        /// <summary>Ends the session as LogOff does (signing out and giving the licence seat back), then lets the runtime go.</summary>
+        public void Dispose()
+        {
+            LogOff();
+            _runTime.Dispose();
+        }
 
         public long SelectAssetViaWorkOrder()
         {

@@ -152,6 +152,64 @@ namespace Metteam.Storage
         }
 
         /// <summary>
+        /// The asset of the work order (call sheet) with this number.
+        /// </summary>
+        public IAsset GetAssetByWorkOrder(string workOrderNumber)
+        {
+            try
+            {
+                var callSheet = dataContext.CallSheets.Where(c => c.cCallSheetNumber == workOrderNumber && c.lDeleted == 0).FirstOrDefault();
+                var asset = callSheet == null ? null : dataContext.Assets.Where(a => a.nAssetUID == callSheet.nAssetUID).FirstOrDefault();
+                return asset == null ? null : GetAsset(asset.cBarcode, true);
+            }
+            catch (Exception e)
+            {
+                Fail(e, "GetAssetByWorkOrder " + workOrderNumber, true);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The active type-procedure defaults of the type, in their order, with their procedures' names.
+        /// </summary>
+        public IList<KeyValuePair<string, string>> GetProceduresForType(string typeUid)
+        {
+            try
+            {
+                var type = Guid.Parse(typeUid);
+                return dataContext.TypeProcedureDefaults.Where(t => t.nTypeUID == type && t.lDeleted == 0 && t.lActive != 0).ToList()
+                    .OrderBy(t => t.nOrder ?? int.MaxValue)
+                    .Select(t => new KeyValuePair<string, string>(t.nTypeProcedureDefaultUID.ToString(), ProcedureName(t.nProcedureUID)))
+                    .Where(p => p.Value != null).ToList();
+            }
+            catch (Exception e)
+            {
+                LogException(e, "GetProceduresForType");
+                return new List<KeyValuePair<string, string>>();
+            }
+        }
+
+        public string GetProcedureNameByTpdUid(string tpdUid)
+        {
+            try
+            {
+                var uid = Guid.Parse(tpdUid);
+                var tpd = dataContext.TypeProcedureDefaults.Where(t => t.nTypeProcedureDefaultUID == uid).FirstOrDefault();
+                return tpd == null ? null : ProcedureName(tpd.nProcedureUID);
+            }
+            catch (Exception e)
+            {
+                LogException(e, "GetProcedureNameByTpdUid");
+                return null;
+            }
+        }
+
+        private string ProcedureName(Guid procedureUid)
+        {
+            return dataContext.Procedures.Where(p => p.nProcedureUID == procedureUid && p.lDeleted == 0).FirstOrDefault()?.cProcedureName;
+        }
+
+        /// <summary>
         /// The number of work orders of the asset.
         /// </summary>
         public int GetCalibrationCount(string assetNumber)
@@ -503,16 +561,6 @@ namespace Metteam.Storage
         {
             var expires = Ask<DateTime?>("GetLicenseExpirationDate", null);
             return expires == null || (expires != DateTime.MinValue && expires < DateTime.Today);
-        }
-
-        public string GetOptiCalApiKey()
-        {
-            return Ask<string>("GetOptiCalApiKey", null);
-        }
-
-        public bool SetOptiCalApiKey(string apiKey)
-        {
-            return Ask("SetOptiCalApiKey", false, new { apiKey });
         }
 
         private List<ConfigFile> ConfigFiles(string computerName, string friendlyName)

@@ -66,9 +66,9 @@ namespace Caliburn.Micro
 
         public static void PublishOnUIThread(this IEventAggregator aggregator, object message)
         {
-            var dispatcher = System.Windows.Application.Current?.Dispatcher;
             aggregator.Publish(message, action =>
             {
+                var dispatcher = System.Windows.Application.Current?.Dispatcher;
                 if (dispatcher == null || dispatcher.CheckAccess()) action();
                 else dispatcher.Invoke(action);
             });

@@ -27,6 +27,9 @@ namespace MetConnect.Storage
         public string SecurityConfig => null;
 
         public IAsset GetAsset(string assetNumber, bool showErrors) => null;
+        public IAsset GetAssetByWorkOrder(string workOrderNumber) => null;
+        public IList<KeyValuePair<string, string>> GetProceduresForType(string typeUid) => new List<KeyValuePair<string, string>>();
+        public string GetProcedureNameByTpdUid(string tpdUid) => null;
         public int GetCalibrationCount(string assetNumber) => 0;
         public List<AssetIntervalInfo> GetAllAssetsIntervalInfo(string instrumentList) => new List<AssetIntervalInfo>();
         public bool SaveAssetIntervalInfo(AssetIntervalInfo assetIntervalInfo) => false;
@@ -64,9 +67,6 @@ namespace MetConnect.Storage
         public object DownloadConfigFile(string filePath, string computerName, string friendlyName, bool notesOnly) => null;
         public IDictionary<string, ConfigFileItem> GetWorkstationConfigFileList(bool activeOnly) => null;
         public bool DeleteConfigFiles(string computerName, string friendlyName) => false;
-
-        public string GetOptiCalApiKey() => null;
-        public bool SetOptiCalApiKey(string apiKey) => false;
 
         public void Dispose() { }
     }

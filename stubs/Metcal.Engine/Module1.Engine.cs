@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
-using Metcal.Storage;
 using Selmetra.Calibration.Metcal.Configuration;
 using Selmetra.Calibration.Metcal.Helpers;
 using Selmetra.Calibration.Metcal.Instruments;
@@ -167,11 +166,8 @@ partial class Module1
     internal static void UninitializeStartupSettings() { }
     internal static void d_draw(object draw, object drawLine) { }
     internal static void d_destroy() { }
-    internal static void m_about() { }
-    internal static void mc_showHelp(uint topicID) => MCLogger.Log($"Help topic {topicID}", LogVerbosity.Verbose);
     internal static void ejga() { }
     internal static void ejgb() { }
-    internal static void ejgc() { }
 
     /// <summary>A first row clears the display; group 0 is name and version, 1 the rest.</summary>
     internal static void UpdateProcedureInfoDisplay(string label, string value, int group, bool first)
@@ -302,11 +298,4 @@ partial class Module1
     internal static unsafe Parity comm_GetParityFromPort(port* port) => (Parity)port->parity;
     internal static unsafe StopBits comm_GetStopBitsFromPort(port* port) => (StopBits)port->stopbits;
     internal static unsafe string comm_GetHandshakeStringFromPort(port* port) => ((Handshake)port->handshake).ToString();
-
-    // ** The engine's database dialogs: not shown here, so nothing is chosen.
-
-    internal static int cal_selectAsset(ref IAsset uut) => 0;
-    internal static int cal_get_Asset_from_Wo(ref IAsset uut) => 0;
-    internal static string cal_selectProcedureForType(string typeUid) => null;
-    internal static string cal_getProcedureNameByTpdUid(string tpdUid) => null;
 }

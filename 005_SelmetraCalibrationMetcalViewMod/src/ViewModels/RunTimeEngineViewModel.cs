@@ -64,11 +64,17 @@ namespace Selmetra.Calibration.Metcal.ViewModels
             OptiCalVideo.StopVideoAsync();
         }
 
+        /// <summary>Refreshes the buttons; when the program was started to run a procedure, starts it once it can.</summary>
         public void Handle(EventUpdateButtonStates message)
         {
             NotifyOfPropertyChange(() => CanStart);
             NotifyOfPropertyChange(() => CanStop);
             NotifyOfPropertyChange(() => CanAbort);
+            if (App.RunTime.Engine.AutoRun && CanStart)
+            {
+                App.RunTime.Engine.AutoRun = false;
+                Start();
+            }
         }
 
         /// <summary>The buttons here and the tabs, switches and menu of the main window follow the run.</summary>

@@ -10,7 +10,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
     /// The Setup tab: the procedure and the asset (DUT) to run, chosen through the runtime
     /// (App.RunTime) from the command line or by the user.
     /// </summary>
-    public class RunTimeStepSetupViewModel : PropertyChangedBase
+    public class RunTimeStepSetupViewModel : PropertyChangedBase, IHandle<EventSelectAsset>
     {
         private const int TAB_RUN = 1;
         private readonly CommandRunner _runner;
@@ -18,6 +18,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
         public RunTimeStepSetupViewModel(CommandRunner runner, IWindowManager windowManager, IEventAggregator events)
         {
             _runner = runner;
+            runner.Subscribe<EventSelectAsset>(this);
         }
 
         public string ProcedureName => App.RunTime.SelectedProcedureName;
@@ -26,6 +27,9 @@ namespace Selmetra.Calibration.Metcal.ViewModels
 
         /// <summary>A procedure is chosen.</summary>
         public bool CanExecuteProcedure => !string.IsNullOrEmpty(App.RunTime.SelectedProcedureName);
+
+        /// <summary>Under Metteam a procedure is chosen for the asset's type, so only once an asset is chosen.</summary>
+        public bool CanChooseProcedure => !global::Metcal.RunTime.UseMetTeam || App.RunTime.SelectedAsset != null;
 
         public bool IsProcedureRunning => App.RunTime.Engine != null && App.RunTime.Engine.CanStop;
 
@@ -79,6 +83,12 @@ namespace Selmetra.Calibration.Metcal.ViewModels
             _runner.TriggerEvent(new EventTabChange(TAB_RUN));
         }
 
+        /// <summary>The runtime chose an asset (through a work order): show it.</summary>
+        public void Handle(EventSelectAsset message)
+        {
+            SelectionChanged();
+        }
+
         private static IntPtr MainWindowHandle => new WindowInteropHelper(WindowHelper.MainWindow).Handle;
 
         /// <summary>Refreshes this tab, the tabs that depend on a chosen procedure and the engine's buttons.</summary>
@@ -87,6 +97,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
             NotifyOfPropertyChange(() => ProcedureName);
             NotifyOfPropertyChange(() => AssetNumber);
             NotifyOfPropertyChange(() => CanExecuteProcedure);
+            NotifyOfPropertyChange(() => CanChooseProcedure);
             _runner.TriggerEvent(new EventUpdateRunState());
             _runner.TriggerEvent(new EventUpdateButtonStates());
         }

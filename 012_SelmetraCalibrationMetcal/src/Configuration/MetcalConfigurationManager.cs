@@ -81,8 +81,9 @@ namespace Selmetra.Calibration.Metcal.Configuration
         public event EventHandler IsUiDirtyChanged;
 
         /// <summary>
-        /// Loads the settings file on first use; a file that exists but cannot be read throws
-        /// MetcalINIException.
+        /// Loads the settings file on first use. While a file that exists cannot be read, reading
+        /// a setting throws MetcalINIException (so the program's start meets it where it reads its
+        /// settings).
         /// </summary>
         public static MetcalConfigurationManager Instance
         {
@@ -90,12 +91,8 @@ namespace Selmetra.Calibration.Metcal.Configuration
             {
                 if (_instance == null)
                 {
-                    var mcm = new MetcalConfigurationManager(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Selmetra", "METCAL", "metcal.ini"));
-                    if (!mcm.LoadSettings())
-                    {
-                        throw new MetcalINIException(mcm.MessageQueue);
-                    }
-                    _instance = mcm;
+                    _instance = new MetcalConfigurationManager(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Selmetra", "METCAL", "metcal.ini"));
+                    _instance.LoadSettings();
                 }
                 return _instance;
             }
@@ -231,7 +228,7 @@ namespace Selmetra.Calibration.Metcal.Configuration
         public int SplashScreenDisplayTimeMilliSeconds => GetInt(MetcalIniKey.SplashScreenDisplayTimeMilliSeconds);
         public string UiLanguage { get => Get(MetcalIniKey.UiLanguage); set => Set(MetcalIniKey.UiLanguage, value); }
         public string BrowserLanguage { get => Get(MetcalIniKey.BrowserLanguage); set => Set(MetcalIniKey.BrowserLanguage, value); }
-        public string SimulationMode => Get(MetcalIniKey.SimulationMode);
+        public string SimulationMode { get => Get(MetcalIniKey.SimulationMode); set => Set(MetcalIniKey.SimulationMode, value); }
         public bool InCalibrationRequired => GetBool(MetcalIniKey.InCalibrationRequired);
         public bool DisableDtr => GetBool(MetcalIniKey.DisableDtr);
         public double EpsilonFactor => GetDouble(MetcalIniKey.EpsilonFactor);
@@ -289,7 +286,8 @@ namespace Selmetra.Calibration.Metcal.Configuration
             return true;
         }
 
-        private string Get(MetcalIniKey key) => _values[key];
+        /// <summary>Nothing is read before the file has been loaded.</summary>
+        private string Get(MetcalIniKey key) => _values.TryGetValue(key, out string value) ? value : throw new MetcalINIException(_messageQueue);
 
         private void Set(MetcalIniKey key, string value)
         {
@@ -302,7 +300,7 @@ namespace Selmetra.Calibration.Metcal.Configuration
         /// </summary>
         private bool GetBool(MetcalIniKey key)
         {
-            switch (_values[key].Trim().ToUpperInvariant())
+            switch (Get(key).Trim().ToUpperInvariant())
             {
                 case "1": case "YES": case "ON": case "TRUE": return true;
                 default: return false;
@@ -313,12 +311,12 @@ namespace Selmetra.Calibration.Metcal.Configuration
 
         private int GetInt(MetcalIniKey key)
         {
-            return int.TryParse(_values[key], NumberStyles.Integer, CultureInfo.InvariantCulture, out int value) ? value : int.Parse(Keys[key].Value, CultureInfo.InvariantCulture);
+            return int.TryParse(Get(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out int value) ? value : int.Parse(Keys[key].Value, CultureInfo.InvariantCulture);
         }
 
         private double GetDouble(MetcalIniKey key)
         {
-            return double.TryParse(_values[key], NumberStyles.Float, CultureInfo.InvariantCulture, out double value) ? value : 0;
+            return double.TryParse(Get(key), NumberStyles.Float, CultureInfo.InvariantCulture, out double value) ? value : 0;
         }
 
         private void NotifyDirtyChanged()

@@ -93,6 +93,12 @@ namespace Selmetra.Calibration.Metcal.Dialogs
             }
         }
 
+        /// <summary>Without an owner; a caller that names no window needs no WPF type to be compiled.</summary>
+        public static void ShowErrorDialog(string message)
+        {
+            ShowErrorDialog(message, null);
+        }
+
         public static void ShowErrorDialog(string message, Window owner = null)
         {
             ShowDialog(message, "Error", MBImage.Error, MBButton.OK, MBButton.OK, MBButtonOption.None, owner);

@@ -14,11 +14,12 @@ namespace Selmetra.Calibration.Metcal.Helpers
 
         private static bool _isEditor;
         private static bool _isMetConnectAdminAccount;
-        private static bool _autoRunLocal;
         private static string _workstationNotes = string.Empty;
         private static string _committedNotes;
 
         public static bool AutoRun_CmmsSystem { get; private set; }
+        /// <summary>Started with a procedure and an asset of its own command line to run.</summary>
+        public static bool AutoRun_Local { get; private set; }
         public static bool LaunchedFromCalStudio { get; private set; }
         public static bool LaunchedUsingUrlProtocolHandler { get; private set; }
         public static bool IsMetConnectSamlAuthenticationEnabled { get; private set; }
@@ -56,7 +57,7 @@ namespace Selmetra.Calibration.Metcal.Helpers
         public static bool IsMetConnectAdminAccount() => _isMetConnectAdminAccount;
         public static void SetIsMetConnectAdminAccount(bool value) => _isMetConnectAdminAccount = value;
         public static void SetAutoRun_CmmsSystem(bool value) => AutoRun_CmmsSystem = value;
-        public static void SetAutoRun_Local(bool value) => _autoRunLocal = value;
+        public static void SetAutoRun_Local(bool value) => AutoRun_Local = value;
         public static void SetLaunchedFromCalStudio(bool value) => LaunchedFromCalStudio = value;
         public static void SetLaunchedUsingUrlProtocolHandler(bool value) => LaunchedUsingUrlProtocolHandler = value;
 
