@@ -526,6 +526,29 @@ CREATE TABLE IF NOT EXISTS callsheets (
     loptional2 int4 NOT NULL DEFAULT 0,
     creturnedto text
 );
+CREATE TABLE IF NOT EXISTS configfiles (
+    nconfigfileuid uuid PRIMARY KEY,
+    ifile bytea,
+    cmd5 text,
+    cfiletype text,
+    cfilename text,
+    ccomputername text,
+    cworkstationname text,
+    mnotes text,
+    lactive int4 NOT NULL,
+    ldeleted int4 NOT NULL,
+    lapproved int4 NOT NULL,
+    ladded int4 NOT NULL,
+    naddfacilityuid uuid NOT NULL,
+    nadduseruid uuid NOT NULL,
+    taddtime timestamp NOT NULL,
+    nupdatefacilityuid uuid NOT NULL,
+    nupdateuseruid uuid NOT NULL,
+    tupdatetime timestamp NOT NULL,
+    tmobiletime timestamp NOT NULL,
+    tsystemupdatetime timestamp,
+    nimportuid uuid
+);
 CREATE TABLE IF NOT EXISTS labor (
     nlaboruid uuid PRIMARY KEY,
     ncallsheetuid uuid,
@@ -575,6 +598,25 @@ CREATE TABLE IF NOT EXISTS licensedetails (
     tsystemupdatetime timestamp,
     nimportuid uuid,
     nusecount int4 NOT NULL
+);
+CREATE TABLE IF NOT EXISTS licenses (
+    nlicenseuid uuid PRIMARY KEY,
+    capplication text,
+    cmodule text,
+    ilicensedata bytea,
+    lactive int4 NOT NULL,
+    ldeleted int4 NOT NULL,
+    lapproved int4 NOT NULL,
+    ladded int4 NOT NULL,
+    naddfacilityuid uuid NOT NULL,
+    nadduseruid uuid NOT NULL,
+    taddtime timestamp NOT NULL,
+    nupdatefacilityuid uuid NOT NULL,
+    nupdateuseruid uuid NOT NULL,
+    tupdatetime timestamp NOT NULL,
+    tmobiletime timestamp NOT NULL,
+    tsystemupdatetime timestamp,
+    nimportuid uuid
 );
 CREATE TABLE IF NOT EXISTS packagehistory (
     npackagehistoryuid uuid PRIMARY KEY,
