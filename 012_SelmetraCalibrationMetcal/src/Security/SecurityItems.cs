@@ -9,14 +9,21 @@ namespace Selmetra.Calibration.Metcal
         public string GroupName { get; set; }
     }
 
-    /// <summary>A permission of a security group.</summary>
+    /// <summary>A security item (a right) and whether a security group holds it.</summary>
     public class SecurityPermissionItem
     {
+        /// <summary>The item (what SetPermissionForGroup takes with the group).</summary>
+        public Guid ID { get; set; }
+        public string Name { get; set; }
+        public bool IsActive { get; set; }
     }
 
-    /// <summary>A group membership of a user.</summary>
+    /// <summary>A security group and whether a user is a member of it.</summary>
     public class SecurityUserGroupItem
     {
+        public Guid ID { get; set; }
+        public string GroupName { get; set; }
+        public bool IsMember { get; set; }
     }
 
     /// <summary>A licence seat in use by a workstation.</summary>
