@@ -126,24 +126,28 @@ namespace Metteam.Storage
             try
             {
                 var asset = FindAsset(assetNumber);
-                if (asset == null)
-                {
-                    return null;
-                }
-                var service = dataContext.AssetServices.Where(s => s.nAssetUID == asset.nAssetUID && s.lDeleted == 0 && s.lActive != 0).ToList()
-                    .OrderBy(s => s.tNextMaintDate ?? DateTime.MaxValue).FirstOrDefault();
-                var tpd = dataContext.TypeProcedureDefaults.Where(t => t.nTypeUID == asset.nTypeUID && t.lDeleted == 0 && t.lActive != 0).ToList()
-                    .OrderBy(t => t.nOrder ?? int.MaxValue).FirstOrDefault();
-                var procedure = tpd == null ? null : dataContext.Procedures.Where(p => p.nProcedureUID == tpd.nProcedureUID).FirstOrDefault();
-                var manufacturer = asset.nManufacturerUID == null ? null
-                    : dataContext.Facilities.Where(f => f.nFacilityUID == asset.nManufacturerUID.Value).FirstOrDefault()?.cFacilityName;
-                return new MtsAsset(asset, service, tpd, procedure, manufacturer);
+                return asset == null ? null : AssetOf(asset);
             }
             catch (Exception e)
             {
                 Fail(e, "GetAsset " + assetNumber, showErrors);
                 return null;
             }
+        }
+
+        /// <summary>
+        /// The asset with the recall of its service, its type's default procedure and its manufacturer.
+        /// </summary>
+        private IAsset AssetOf(Asset asset)
+        {
+            var service = dataContext.AssetServices.Where(s => s.nAssetUID == asset.nAssetUID && s.lDeleted == 0 && s.lActive != 0).ToList()
+                .OrderBy(s => s.tNextMaintDate ?? DateTime.MaxValue).FirstOrDefault();
+            var tpd = dataContext.TypeProcedureDefaults.Where(t => t.nTypeUID == asset.nTypeUID && t.lDeleted == 0 && t.lActive != 0).ToList()
+                .OrderBy(t => t.nOrder ?? int.MaxValue).FirstOrDefault();
+            var procedure = tpd == null ? null : dataContext.Procedures.Where(p => p.nProcedureUID == tpd.nProcedureUID).FirstOrDefault();
+            var manufacturer = asset.nManufacturerUID == null ? null
+                : dataContext.Facilities.Where(f => f.nFacilityUID == asset.nManufacturerUID.Value).FirstOrDefault()?.cFacilityName;
+            return new MtsAsset(asset, service, tpd, procedure, manufacturer);
         }
 
         private Asset FindAsset(string assetNumber)
@@ -159,8 +163,8 @@ namespace Metteam.Storage
             try
             {
                 var callSheet = dataContext.CallSheets.Where(c => c.cCallSheetNumber == workOrderNumber && c.lDeleted == 0).FirstOrDefault();
-                var asset = callSheet == null ? null : dataContext.Assets.Where(a => a.nAssetUID == callSheet.nAssetUID).FirstOrDefault();
-                return asset == null ? null : GetAsset(asset.cBarcode, true);
+                var asset = callSheet == null ? null : dataContext.Assets.Where(a => a.nAssetUID == callSheet.nAssetUID && a.lDeleted == 0).FirstOrDefault();
+                return asset == null ? null : AssetOf(asset);
             }
             catch (Exception e)
             {
@@ -292,7 +296,8 @@ namespace Metteam.Storage
             return false;
         }
 
-        private static UserAccount ToUserAccount(User user)
+        /// <summary>The user's record as the screens take it (also the MetConnect backend's storage).</summary>
+        public static UserAccount ToUserAccount(User user)
         {
             return new UserAccount { ID = user.nUserUID, UserName = user.cUsername, FirstName = user.cFirstName, LastName = user.cLastName, PasswordHash = user.cPassword, Active = user.lActive != 0 };
         }

@@ -14,6 +14,7 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using MetConnectService;
 using Metcal.Storage;
+using Metteam.Storage;
 using Selmetra.Calibration.Metcal;
 using Selmetra.Calibration.Metcal.Configuration;
 using Selmetra.Calibration.Metcal.Dialogs;
@@ -128,8 +129,8 @@ namespace MetConnect.Storage
             return assetNumber == null ? null : Run("GetAsset " + assetNumber, db =>
             {
                 Asset asset = db.Assets.Where(a => a.cBarcode == assetNumber && a.lDeleted == 0).FirstOrDefault();
-                return asset == null ? null : new MetConnectAsset(asset, db.AssetServices.Where(s => s.nAssetUID == asset.nAssetUID && s.lDeleted == 0 && s.lActive != 0)
-                    .ToList().OrderBy(s => s.tNextMaintDate ?? DateTime.MaxValue).FirstOrDefault());
+                return asset == null ? null : new MtsAsset(asset, db.AssetServices.Where(s => s.nAssetUID == asset.nAssetUID && s.lDeleted == 0 && s.lActive != 0)
+                    .ToList().OrderBy(s => s.tNextMaintDate ?? DateTime.MaxValue).FirstOrDefault(), null, null, null);
             }, null, showErrors);
         }
 
@@ -149,11 +150,6 @@ namespace MetConnect.Storage
 
         public Task<string> DownloadPxeToTempFile(string url, string hashValue) => Task.FromResult<string>(null);
         public bool DownloadLogFileArchive(string zipDir) => false;
-
-        private static UserAccount ToUserAccount(User user)
-        {
-            return new UserAccount { ID = user.nUserUID, UserName = user.cUsername, FirstName = user.cFirstName, LastName = user.cLastName, PasswordHash = user.cPassword, Active = user.lActive != 0 };
-        }
 
         /// <summary>Adds the user or updates its names, active flag and (when given) password hash; a user name is taken once.</summary>
         public bool AddUpdateUserAccount(UserAccount user, bool silent)
@@ -190,12 +186,12 @@ namespace MetConnect.Storage
         public List<UserAccount> GetAllUserAccounts(bool includeInactive, bool includeDeleted)
         {
             return Run("GetAllUserAccounts", db => db.Users.ToList().Where(u => (includeDeleted || u.lDeleted == 0) && (includeInactive || u.lActive != 0))
-                .OrderBy(u => u.cUsername).Select(ToUserAccount).ToList(), new List<UserAccount>());
+                .OrderBy(u => u.cUsername).Select(MtsMetcalStorage.ToUserAccount).ToList(), new List<UserAccount>());
         }
 
         public UserAccount GetUserAccount(Guid userId)
         {
-            return Run("GetUserAccount", db => db.Users.Where(u => u.nUserUID == userId).ToList().Select(ToUserAccount).FirstOrDefault(), null);
+            return Run("GetUserAccount", db => db.Users.Where(u => u.nUserUID == userId).ToList().Select(MtsMetcalStorage.ToUserAccount).FirstOrDefault(), null);
         }
 
         public List<SecurityGroupItem> GetAllSecurityGroups(bool silent)
@@ -459,36 +455,6 @@ namespace MetConnect.Storage
             }
             db.SaveChanges();
             return list.Count > 0;
-        }
-
-        /// <summary>An asset of the database: its record and the recall of its service.</summary>
-        private class MetConnectAsset : IAsset
-        {
-            public MetConnectAsset(Asset asset, AssetService service)
-            {
-                Number = asset.cBarcode;
-                Mtag = asset.cID;
-                Model = asset.cModelNumber;
-                SerialNumber = asset.cSerialNumber;
-                Status = asset.cStatus;
-                TypeUid = asset.nTypeUID.ToString();
-                RecallInterval = int.TryParse(service?.cInterval, out int interval) ? interval : (int?)null;
-                RecallIntervalUnits = service?.cIntervalUOM;
-                CalibrationDueDate = service?.tNextMaintDate;
-            }
-
-            public string Number { get; }
-            public string Mtag { get; }
-            public string DefaultCalibrationProcedure => null;
-            public string Model { get; }
-            public string SerialNumber { get; }
-            public string Manufacturer => null;
-            public string Status { get; }
-            public string TypeUid { get; }
-            public string TypeProcedureDefaultUid => null;
-            public int? RecallInterval { get; }
-            public string RecallIntervalUnits { get; }
-            public DateTime? CalibrationDueDate { get; }
         }
     }
 }
