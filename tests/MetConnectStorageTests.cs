@@ -180,6 +180,39 @@ namespace Metcal.Tests
         }
 
         [Fact]
+        public void DownloadPxe_KeepsTheServedFileOnlyWhenItsHashMatches()
+        {
+            byte[] served = Encoding.UTF8.GetBytes("pxe " + Guid.NewGuid());
+            var port = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            port.Start();
+            string prefix = $"http://127.0.0.1:{((IPEndPoint)port.LocalEndpoint).Port}/";
+            port.Stop();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(prefix);
+                listener.Start();
+                Task.Run(() =>
+                {
+                    while (listener.IsListening)
+                    {
+                        var context = listener.GetContext();
+                        context.Response.OutputStream.Write(served, 0, served.Length);
+                        context.Response.Close();
+                    }
+                });
+                string name = "proc-" + Guid.NewGuid().ToString("N") + ".pxe", url = prefix + name, file = Path.Combine(Path.GetTempPath(), name);
+                File.WriteAllBytes(Path.Combine(_dir, name), served);
+                string hash = Fips.ComputeHashForFile(Path.Combine(_dir, name));
+
+                Assert.Null(Module1.mcs().DownloadPxeToTempFile(url, Fips.Hash("another file")).Result);
+                Assert.False(File.Exists(file));
+                Assert.Equal(file, Module1.mcs().DownloadPxeToTempFile(url, hash).Result);
+                Assert.Equal(served, File.ReadAllBytes(file));
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void Mobile_CheckOutCopiesTheServerToTheLocalServiceAndCheckInCopiesChangesBack()
         {
             Guid sheet = Guid.NewGuid();

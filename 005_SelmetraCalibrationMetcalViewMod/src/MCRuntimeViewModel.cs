@@ -276,6 +276,9 @@ namespace Selmetra.Calibration.Metcal.ViewModels
 
                 if (HavePermissionToPlay() == true)
                 {
+                    App.RunTime.SetSelectedProcedureExecutable(null, global::Metcal.Cmd.TypeProcedureDefaultUID);
+                    if (!string.IsNullOrWhiteSpace(global::Metcal.Cmd.Asset))
+                        RunTimeStepSetupViewModel.SelectAsset(false);
                     CommonTools.SetAutoRun_CmmsSystem(true);
                     this.SelectedTabIndex = 1; // Run Tab
                 }

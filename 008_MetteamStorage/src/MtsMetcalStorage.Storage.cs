@@ -261,10 +261,13 @@ namespace Metteam.Storage
             }
         }
 
+        public Task<string> DownloadPxeToTempFile(string url, string hashValue) => DownloadToTempFile(url, hashValue);
+
         /// <summary>
-        /// Downloads the file to the temporary folder; null when it fails or its hash differs.
+        /// Downloads the file to the temporary folder; null when it fails or its hash differs
+        /// (also the MetConnect backend's download).
         /// </summary>
-        public async Task<string> DownloadPxeToTempFile(string url, string hashValue)
+        public static async Task<string> DownloadToTempFile(string url, string hashValue)
         {
             try
             {
@@ -282,7 +285,7 @@ namespace Metteam.Storage
             }
             catch (Exception e)
             {
-                LogException(e, "DownloadPxeToTempFile");
+                StorageLogger.Log($"Exception in DownloadPxeToTempFile: {e}", LogVerbosity.Minimum);
             }
             return null;
         }

@@ -148,7 +148,7 @@ namespace MetConnect.Storage
                 .Where(d => d.cProperty != null).GroupBy(d => d.cProperty).ToDictionary(g => g.Key, g => g.First().cValue), new Dictionary<string, string>());
         }
 
-        public Task<string> DownloadPxeToTempFile(string url, string hashValue) => Task.FromResult<string>(null);
+        public Task<string> DownloadPxeToTempFile(string url, string hashValue) => MtsMetcalStorage.DownloadToTempFile(url, hashValue);
         public bool DownloadLogFileArchive(string zipDir) => false;
 
         /// <summary>Adds the user or updates its names, active flag and (when given) password hash; a user name is taken once.</summary>
