@@ -128,6 +128,10 @@ namespace Selmetra.Calibration.Metcal.Dialogs
 			AddRemoveUserPanelVisibility = Visibility.Collapsed;
 			// Extended selection lets OK return several users at once through SelectedUsers.
 			GridSelectMode = DataGridSelectionMode.Extended;
+			NotifyPropertyChanged("InactiveUserPanelVisibility");
+			NotifyPropertyChanged("OkCancelPanelVisibility");
+			NotifyPropertyChanged("AddRemoveUserPanelVisibility");
+			NotifyPropertyChanged("GridSelectMode");
 			// The inactive toggle is hidden in this mode, so this keeps the list limited to active
 			// users for the dialog's lifetime.
 			ShowInactiveUsers = false;
