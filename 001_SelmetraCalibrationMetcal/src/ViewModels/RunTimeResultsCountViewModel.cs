@@ -153,7 +153,12 @@ namespace Selmetra.Calibration.Metcal.ViewModels
 
                     // retrieve the current result to update
                     var record = GetCountItemToUpdate(message.Data.TestResultStatus);
-                    // An unmapped status returns null here and throws a NullReferenceException.
+                    // An unmapped status returns null here and is not counted.
+                    if (record == null)
+                    {
+                        return;
+                    }
+
                     record.Count += count;
                     // Remembers which row to decrement if a -1 follows.
                     _lastResultStatus = record.TestResultStatus;
