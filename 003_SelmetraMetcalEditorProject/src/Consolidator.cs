@@ -212,9 +212,11 @@ namespace Selmetra.Metcal.Editor.Project
                                 output.WriteLine("Updating projects with new common path for its items...");
                                 foreach (var pathKey in commonSubprocName)
                                 {
+                                    // Files have already been moved and deleted, so every project
+                                    // is still updated to keep its references valid.
                                     if (cancelBuild)
                                     {
-                                        break;
+                                        output.WriteLine("Cancel requested after files were moved; updating remaining projects.");
                                     }
                                     // Every key of the result came from the store's keys, so this
                                     // lookup is expected to find its list.
@@ -222,10 +224,6 @@ namespace Selmetra.Metcal.Editor.Project
 
                                     foreach (var pItem in itmPopList)
                                     {
-                                        if (cancelBuild)
-                                        {
-                                            break;
-                                        }
                                         // The reference is relative to the project file itself, so
                                         // Uri resolution drops the file name. For example,
                                         // C:\R\A\a.mcproj and C:\R\Common\x.sub give
@@ -233,10 +231,9 @@ namespace Selmetra.Metcal.Editor.Project
                                         string relativePath = MakeRelative(pathKey.Value, Path.GetFullPath(pItem.ProjectName));
 
                                         var fileContent = File.ReadAllText(pItem.ProjectName);
-                                        // This is a plain text replace over the whole project
-                                        // file, so every occurrence of the old relative string
-                                        // changes, not only the item attribute.
-                                        fileContent = fileContent.Replace(pItem.RelativePath, relativePath);
+                                        // Only the quoted attribute value is replaced, so other
+                                        // references that merely contain the old string stay.
+                                        fileContent = fileContent.Replace("\"" + pItem.RelativePath + "\"", "\"" + relativePath + "\"");
                                         File.WriteAllText(pItem.ProjectName, fileContent);
 
                                         output.WriteLine("Updated project: " + Path.GetFileName(pItem.ProjectName) + " items to new path " + relativePath);
