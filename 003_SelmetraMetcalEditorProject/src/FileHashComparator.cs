@@ -89,13 +89,12 @@ namespace Selmetra.Metcal.Editor.Project
         /// The following method is required by Distinct() in order to compare the objects.Check the project file attributes, this code is generated.
         /// This method needs to be overwrittable.
         /// </summary>
-        /// <returns>file name + hash code</returns>
+        /// <returns>hash code of the file name</returns>
         public override int GetHashCode()
         {
-            // Before Equals has run, _hash is null and this equals the name's hash code. GroupBy
-            // calls GetHashCode first, so grouping in practice works on the name and the hash is
-            // checked in Equals.
-            return (_name + this._hash).GetHashCode();
+            // Only the name is used, so the value does not change once the hash is cached.
+            // Grouping works on the name and the hash is checked in Equals.
+            return (_name ?? String.Empty).GetHashCode();
         }
 
         /// <summary>
