@@ -18,7 +18,8 @@ namespace Selmetra.Metcal.Editor.Project.UI
         private ITextView TextView { get; set; }
         private ITextBuffer TextBuffer { get; set; }
         /// <summary>
-        /// Matched against ITextSnapshotLine.LineNumber, which counts from zero; values below 1
+        /// Counts from one and is matched against ITextSnapshotLine.LineNumber plus one, since that
+        /// counts from zero; values below 1
         /// produce no tag at all.
         /// </summary>
         private int CurrentLineNum { get; set; }
@@ -93,7 +94,7 @@ namespace Selmetra.Metcal.Editor.Project.UI
                         // document length times the number of spans.
                         foreach (var curLine in span.Snapshot.Lines)
                         {
-                            if (curLine.LineNumber == CurrentLineNum)
+                            if (curLine.LineNumber + 1 == CurrentLineNum)
                             {
                                 var curSpan = new SnapshotSpan(curLine.Start, curLine.End);
                                 // Scrolling can throw during layout, and the exception is
