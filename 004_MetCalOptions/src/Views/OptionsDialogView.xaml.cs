@@ -360,8 +360,7 @@ namespace MetCalOptions.Views
 
         /// <summary>
         /// Validates every area, checks the workstation name, then saves; returns false if
-        /// validation, the name check or saving fails. An exception is logged and still returns the
-        /// current value of success.
+        /// validation, the name check or saving fails. An exception is logged and returns false.
         /// </summary>
         private bool ApplyChanges()
         {
@@ -446,6 +445,7 @@ namespace MetCalOptions.Views
             catch (Exception ex)
             {
                 MCLogger.Log(ex, true);
+                success = false;
             }
             finally
             {
@@ -577,6 +577,10 @@ namespace MetCalOptions.Views
                     return;
                 }
                 _mcm.RevertChanges();
+                if (CommonTools.WorkstationNotesChanged)
+                {
+                    CommonTools.RevertWorkstationNotes();
+                }
             }
             Close();
         }
@@ -636,6 +640,8 @@ namespace MetCalOptions.Views
             }
             _optionsItems.Clear();
             SetUpOptions(true);
+            LoadOptionAreasListBox();
+            SelectOptionItemArea(null);
         }
     }
 }
