@@ -124,12 +124,13 @@ namespace Metcal.Tests
         }
 
         [Fact]
-        public void ConfigureBackend_WithAConfiguredStorageDoesNotTakeTheUrlFromStartupIni()
+        public void ConfigureBackend_WithAConfiguredStorageTakesTheUrlFromStartupIni()
         {
-            UseSettings("[startup]\nmetteam=http://metteam.local/svc\n", "MetTeam");
+            var mcm = UseSettings("[startup]\nmetteam=http://metteam.local/svc\n", "MetTeam");
 
-            Assert.Equal(0, Module1.db_configureBackend());
+            Assert.Equal(1, Module1.db_configureBackend());
             Assert.True(RunTime.UseMetTeam);
+            Assert.Equal("http://metteam.local/svc", mcm.MetTeamServerUrl);
         }
 
         [Fact]

@@ -44,8 +44,9 @@ internal partial class Module1
 
         startupIni = findStartupIni();
 
-        // A storage type already held by the configuration manager wins; startup.ini is read only
-        // when none is set. Without either, MET/TEAM is the default.
+        // A storage type already held by the configuration manager wins; the storage type in
+        // startup.ini is used only when none is set. Without either, MET/TEAM is the default.
+        bool startupLoaded = !String.IsNullOrEmpty(startupIni) && storageConfigMgr.LoadSettings(startupIni, false);
         storageType = msConfig.Storage;
         if (String.IsNullOrEmpty(storageType))
         {
@@ -54,11 +55,9 @@ internal partial class Module1
 
             if (!String.IsNullOrEmpty(startupIni))
             {
-                // The startup.ini settings are loaded only inside this branch. If a storage type
-                // was already configured, the later URL lookups run against an empty
-                // ConfigurationManager, so they can fill the URL only when the storage type also
-                // came from startup.ini.
-                if (storageConfigMgr.LoadSettings(startupIni, false))
+                // The startup.ini settings are loaded before this branch, so the later URL
+                // lookups can use them whether or not the storage type came from startup.ini.
+                if (startupLoaded)
                 {
                     // Yes, a configuration file was found locally...
                     if (storageConfigMgr.TryGetValue(section, storageKeyword, ref storageType))
