@@ -1296,7 +1296,7 @@ partial class Module1
 
         MCLogger.Log("cmd()", LogVerbosity.Debug);
 
-        MCLogger.Log(string.Format(" cmd_line: {0}", cmd_line), LogVerbosity.Info);
+        MCLogger.Log(string.Format(" cmd_line length: {0}", cmd_line == null ? 0 : cmd_line.Length), LogVerbosity.Info);
 
 
         if (string.IsNullOrWhiteSpace(cmd_line))
