@@ -71,6 +71,24 @@ namespace Metcal.Tests
         }
 
         [Fact]
+        public void TransformResult_ReadsTurWithADecimalPointUnderAnyCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var point = new ResultToPoint();
+                point.TransformResult(new CallSheet(), new Result { Tur = "4.5" }, Storage());
+
+                Assert.Equal(4.5, point.PointExNumeric.nField030);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void TransformResult_RethrowsWhenAFieldIsMissing()
         {
             var result = new Result { UutInd = null };

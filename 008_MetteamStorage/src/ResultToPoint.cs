@@ -2,6 +2,7 @@ using Metcal.Storage;
 using Metteam.Client;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Metteam.Storage
 {
@@ -466,11 +467,11 @@ namespace Metteam.Storage
 
                 // Only a Tur text that parses as a double fills slot 030. Otherwise slot 030 keeps
                 // whatever the new PointExNumeric held, and the text survives only in cField011.
-                // double.TryParse uses the current culture, so "4.5" parses under a culture with a
-                // dot decimal separator, while "4:1" never parses.
+                // double.TryParse uses the invariant culture, so "4.5" parses whatever the current
+                // culture is, while "4:1" never parses.
                 double numValue;
                 // ParseDouble
-                if (double.TryParse(result.Tur, out numValue))
+                if (double.TryParse(result.Tur, NumberStyles.Float, CultureInfo.InvariantCulture, out numValue))
                 {
                     this.PointExNumeric.nField030 = numValue;
                     // Tur has no unit of its own, so the blank unit is used instead of creating
