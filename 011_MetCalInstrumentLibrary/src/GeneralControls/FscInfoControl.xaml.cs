@@ -61,9 +61,9 @@ namespace MetCalInstrumentLibrary.GeneralControls
         /// <param name="fscItem">The item to remove.</param>
         public void RemoveFscItem(string fscItem)
         {
-            // Any occurrence of the item is blanked out, including one inside a longer item, so
-            // "A" removed from "A1, B" leaves "1, B".
-            string fi = this.FscInfo.Replace(fscItem, string.Empty);
+            // Only an entry that matches the item exactly is blanked out, so "A" removed from
+            // "A1, B" leaves "A1, B".
+            string fi = string.Join(", ", Array.ConvertAll(this.FscInfo.Split(fscDelim), p => p.Trim()).Where(x => x != fscItem.Trim()));
 
             if (!string.IsNullOrWhiteSpace(fi))
             {
@@ -89,9 +89,9 @@ namespace MetCalInstrumentLibrary.GeneralControls
         {
             if (!string.IsNullOrWhiteSpace(fscItem))
             {
-                // The duplicate test is a substring match on the whole text, so an item that is
-                // part of an existing one is not added.
-                if (!this._fscInfo.Contains(fscItem))
+                // The duplicate test compares whole entries, so an item that is only part of an
+                // existing one is still added.
+                if (!Array.ConvertAll(this._fscInfo.Split(fscDelim), p => p.Trim()).Contains(fscItem.Trim()))
                 {
                     // An empty list takes the item alone, which avoids a leading ", "; otherwise
                     // the item is appended with the separator.
