@@ -680,6 +680,8 @@ namespace MetCalInstrumentLibrary.GeneralControls
                             return string.Compare(a, b, StringComparison.CurrentCultureIgnoreCase);
                         });
                 }
+
+                NotifyPropertyChanged(string.Empty);
             }
         }
         /// <summary>
@@ -966,6 +968,8 @@ namespace MetCalInstrumentLibrary.GeneralControls
 
             // The first drop-down row cannot be removed.
             removePowerSensor.IsEnabled = false;
+            _rowsShown = 2;
+            addPowerSensor.IsEnabled = _rowsShown <= MaxItemsToShow;
 
             // Hides rows 2 to 8. Row 0 is the header and row 1 is the first drop-down.
             for (int i = 2; i < MAX_DROPDOWNS + 1; ++i)
