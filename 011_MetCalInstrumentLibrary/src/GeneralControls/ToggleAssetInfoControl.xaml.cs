@@ -149,9 +149,19 @@ namespace MetCalInstrumentLibrary.GeneralControls
             // SetValue reaches Option_Checked too, not only one made by a click on the button.
             var dpd = DependencyPropertyDescriptor.FromProperty(IsCheckedProperty, typeof(ToggleAssetInfoControl));
             // Adding a value-changed handler through a DependencyPropertyDescriptor creates a
-            // strong reference from the property system to this control, and it is never removed
-            // here.
+            // strong reference from the property system to this control, so it is removed when
+            // the control is unloaded and added again when it is loaded.
+            dpd.RemoveValueChanged(this, Option_Checked);
             dpd.AddValueChanged(this, Option_Checked);
+        }
+
+        /// <summary>
+        /// Stops the IsChecked change notification so the property system no longer holds this control.
+        /// </summary>
+        private void UnregisterIsCheckedChangeNotification()
+        {
+            var dpd = DependencyPropertyDescriptor.FromProperty(IsCheckedProperty, typeof(ToggleAssetInfoControl));
+            dpd.RemoveValueChanged(this, Option_Checked);
         }
 
         #region Observable/Property changed methods
@@ -177,6 +187,8 @@ namespace MetCalInstrumentLibrary.GeneralControls
             // Registered after InitializeComponent, so the XAML Checked handler and this callback
             // both call Option_Checked on a check.
             RegisterIsCheckedChangeNotification();
+            Loaded += (s, e) => RegisterIsCheckedChangeNotification();
+            Unloaded += (s, e) => UnregisterIsCheckedChangeNotification();
         }
 
         /// <summary>
