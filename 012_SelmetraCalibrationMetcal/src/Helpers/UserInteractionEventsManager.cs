@@ -72,10 +72,10 @@ namespace Selmetra.Calibration.Metcal.Helpers {
             string senderName = GetSenderName(fwElement);
             string parentWindowTypeName = GetParentWindowTypeName(sender);
             string header = string.Empty;
-            // If Header is null, ToString throws here. The header text is what subscribers receive
+            // If Header is null, the header text stays empty. The header text is what subscribers receive
             // as the selected object.
             if (sender is HeaderedItemsControl panel) {
-                header = panel.Header.ToString();
+                header = panel.Header?.ToString() ?? string.Empty;
             }
             TreeViewItemDoubleClicked?.Invoke(now, eventName, senderName, senderTypeName, parentWindowTypeName, header);
         }
