@@ -226,8 +226,7 @@ namespace Selmetra.Calibration.Metcal.Dialogs
                 string newUnit;
                 if (RequireUnitsCorrection)
                 {
-                    if (parts.Length < 2) { return; }
-                    newUnit = parts[1];
+                    newUnit = parts.Length < 2 ? OptiCal.OptiCal.LastReading.Unit : parts[1];
                 }
                 else
                 {
