@@ -299,7 +299,12 @@ namespace Selmetra.Calibration.Encryption
                     using (var cs = new CryptoStream(ms, decryptor, CryptoStreamMode.Read))
                     {
                         var plainTextBytes = new byte[cipherTextBytes.Length];
-                        var decryptedByteCount = cs.Read(plainTextBytes, 0, plainTextBytes.Length);
+                        var decryptedByteCount = 0;
+                        int bytesRead;
+                        while ((bytesRead = cs.Read(plainTextBytes, decryptedByteCount, plainTextBytes.Length - decryptedByteCount)) > 0)
+                        {
+                            decryptedByteCount += bytesRead;
+                        }
                         var returnBytes = new byte[decryptedByteCount];
                         Array.Copy(plainTextBytes, returnBytes, returnBytes.Length);
                         return returnBytes;
