@@ -245,11 +245,11 @@ namespace Selmetra.Calibration.Encryption.FIPS
                         using (var ms = new MemoryStream(encryptedDataBytes))
                         using (var cryptoStream = new CryptoStream(ms, aes.CreateDecryptor(), CryptoStreamMode.Read))
                         {
-                            byte[] decryptedBytes = new byte[encryptedDataBytes.Length];
-                            int decryptedByteCount = cryptoStream.Read(decryptedBytes, 0, decryptedBytes.Length);
-                            byte[] returnBytes = new byte[decryptedByteCount];
-                            Array.Copy(decryptedBytes, returnBytes, returnBytes.Length);
-                            return returnBytes;
+                            using (var output = new MemoryStream())
+                            {
+                                cryptoStream.CopyTo(output);
+                                return output.ToArray();
+                            }
                         }
                     }
                 }
