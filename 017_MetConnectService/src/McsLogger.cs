@@ -104,9 +104,10 @@ namespace MetConnectService
             }
             catch
             {
-                // On failure, logs again with no context or route; if parsing the exception itself
-                // fails, this calls itself again and again with no end.
-                Log(error, null, null);
+                // On failure, logs again with no context or route; if that also fails, the entry
+                // is dropped.
+                if (context != null || routeInfo != null)
+                    Log(error, null, null);
             }
         }
 
