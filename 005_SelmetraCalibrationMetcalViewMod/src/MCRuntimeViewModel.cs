@@ -389,12 +389,12 @@ namespace Selmetra.Calibration.Metcal.ViewModels
         private string getCommandLineArgs()
         {
             string commandLine = Environment.CommandLine;
-            MCLogger.Log("Command line: " + commandLine, LogVerbosity.Verbose);
+            MCLogger.Log("Command line length: " + commandLine.Length, LogVerbosity.Verbose);
 
             //Unescaping characters here to make sure all arguments passed in from calstudio are correct.
             commandLine = commandLine.Replace("%20", " ").Replace("%22", "\"").Replace("%27", "'");
 
-            MCLogger.Log("Command line (selectively unescaped): " + commandLine, LogVerbosity.Verbose);
+            MCLogger.Log("Command line length (selectively unescaped): " + commandLine.Length, LogVerbosity.Verbose);
 
             // Remove first portion of the string containing the
             // full path up to and including Mcrt.exe  This will
@@ -411,7 +411,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
                     commandLine = commandLine.Substring(index, length).Trim();
                 }
 
-                MCLogger.Log("Command line (stripped mcrt.exe): " + commandLine, LogVerbosity.Verbose);
+                MCLogger.Log("Command line length (stripped mcrt.exe): " + commandLine.Length, LogVerbosity.Verbose);
             }
 
             // Remove leading and trailing double quotes if they exist.
@@ -420,7 +420,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
                 // Strip double quotes
                 commandLine = commandLine.Substring(1, commandLine.Length - 2).Trim();
 
-                MCLogger.Log("Command line (stripped quotes): " + commandLine, LogVerbosity.Verbose);
+                MCLogger.Log("Command line length (stripped quotes): " + commandLine.Length, LogVerbosity.Verbose);
             }
 
             // The prefix match is case-sensitive. The +1 skips one character after "mcruntime:",
@@ -439,14 +439,14 @@ namespace Selmetra.Calibration.Metcal.ViewModels
                     commandLine = string.Empty;
                 }
 
-                MCLogger.Log("Command line (stripped mcruntime:): " + commandLine, LogVerbosity.Verbose);
+                MCLogger.Log("Command line length (stripped mcruntime:): " + commandLine.Length, LogVerbosity.Verbose);
 
                 // Set a runtime indicator that the application was launched using the URL protocol handler
                 // Used for opening external links from runtime procedure result custom fields in a web browser.
                 CommonTools.SetLaunchedUsingUrlProtocolHandler(true);
             }
 
-            MCLogger.Log("Command line args (final): " + commandLine, LogVerbosity.Verbose);
+            MCLogger.Log("Command line args length (final): " + commandLine.Length, LogVerbosity.Verbose);
 
             return commandLine;
         }
