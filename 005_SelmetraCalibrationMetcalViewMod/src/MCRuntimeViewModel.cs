@@ -160,7 +160,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
             // On a mobile workstation OptiCal is switched off and both settings are persisted, so
             // each session starts with it disabled. This must precede SetOptiCalActivationStatus
             // so the icon reflects the cleared value.
-            if (global::Metcal.RunTime.IsMobileWorkstation && MetcalConfigurationManager.Instance.OptiCalEnabled) //issue 328
+            if (global::Metcal.RunTime.IsMobileWorkstation && MetcalConfigurationManager.Instance.OptiCalEnabled)
             {
                 //disable OptiCal so user must manually set it each time if they wish to use it on mobile
                 MetcalConfigurationManager.Instance.OptiCalActive = false;
@@ -213,7 +213,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
                     // not-found branch below shuts down only in that full-launch case.
                     var isCmmsCall = !string.IsNullOrWhiteSpace(global::Metcal.Cmd.Asset);
                     var isCmmsCallPxe = !string.IsNullOrWhiteSpace(global::Metcal.Cmd.Pxe) || !string.IsNullOrWhiteSpace(global::Metcal.Cmd.DownloadUrl);
-                    CommonTools.SetAutoRun_CmmsSystem(isCmmsCall && isCmmsCallPxe);  //issue 327 - PXE and Asset required for Autorun
+                    CommonTools.SetAutoRun_CmmsSystem(isCmmsCall && isCmmsCallPxe);  // PXE and Asset required for Autorun
 
                     bool bAssetFound;
 
@@ -236,12 +236,12 @@ namespace Selmetra.Calibration.Metcal.ViewModels
                         MCMessageBox.ShowDialog(isCmmsCall && !bAssetFound ? "Asset_Not_Found" : "Procedure_Not_Found"
                                , "Attention", MBImage.Exclamation);
 
-                        if(CommonTools.AutoRun_CmmsSystem)  //issue 327 - Don't shutdown if local PXE selected while opening the app
+                        if(CommonTools.AutoRun_CmmsSystem)  // Don't shutdown if local PXE selected while opening the app
                             _shutdown = true; // This will cause shutdown 
                     }
 
                     // Only start the Run tab in this case if both the asset and PXE module were found
-                    CommonTools.SetAutoRun_CmmsSystem(bAssetFound && bPxeFound);  //issue 327 - Don't override previous AutoRun_CmmsSystem value when asset not found
+                    CommonTools.SetAutoRun_CmmsSystem(bAssetFound && bPxeFound);  // Don't override previous AutoRun_CmmsSystem value when asset not found
 
                     // Check if this is a calibration started from CalStudio
                     CommonTools.SetLaunchedFromCalStudio(
@@ -1213,7 +1213,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
                                                 || (global::Metcal.RunTime.UseMetConnect == true
                                                        && _metcalConfig.IsEnabled(Enums.SecurableItem.EditRunCalibrationProcedure));
 
-                // Fix for issue #508 - Only can access Run tab for AutoRun only when it is visible.
+                // Only can access Run tab for AutoRun only when it is visible.
                 if (CommonTools.AutoRun_CmmsSystem == true)
                 {
                     return isAccessEnabled;
