@@ -400,12 +400,12 @@ namespace Selmetra.Calibration.Metcal.Dialogs
 
 		private void Help_Click(object sender, EventArgs e)
 		{
-			var hopper = new WindowInteropHelper(this);
+			var interopHelper = new WindowInteropHelper(this);
 			// EnsureHandle creates the native window handle if needed, so help always gets a valid
 			// owner HWND.
-			hopper.EnsureHandle();
+			interopHelper.EnsureHandle();
 
-			_app.ShowHelp(hopper.Handle, _helpTopicId);
+			_app.ShowHelp(interopHelper.Handle, _helpTopicId);
 		}
 	}
 }

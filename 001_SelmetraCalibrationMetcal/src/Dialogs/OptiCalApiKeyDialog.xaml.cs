@@ -119,12 +119,12 @@ namespace Selmetra.Calibration.Metcal.Dialogs
 		/// </summary>
 		private void Help_Click(object sender, EventArgs e)
 		{
-			var hopper = new WindowInteropHelper(this);
+			var interopHelper = new WindowInteropHelper(this);
 			// EnsureHandle guarantees a native handle exists before it is passed to the help
 			// viewer as its owner.
-			hopper.EnsureHandle();
+			interopHelper.EnsureHandle();
 
-			_app.ShowHelp(hopper.Handle, HELP_TOPIC_ID);
+			_app.ShowHelp(interopHelper.Handle, HELP_TOPIC_ID);
 		}
 	}
 }
