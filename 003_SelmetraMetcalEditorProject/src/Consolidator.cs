@@ -46,22 +46,22 @@ namespace Selmetra.Metcal.Editor.Project
             using (ManualResetEvent manulResetEvent = new ManualResetEvent(false))
             {
                 //open folder browser dialog
-                using (FolderBrowserDialog m = new FolderBrowserDialog())
+                using (FolderBrowserDialog folderDialog = new FolderBrowserDialog())
                 {
                     // A caller may pass the root folder; only when it is null is the user asked,
                     // and cancelling the dialog returns before any log is created.
                     if (rootDir == null)
                     {
-                        m.ShowNewFolderButton = false;
-                        m.Description = "Select Top Level Project Directory";
+                        folderDialog.ShowNewFolderButton = false;
+                        folderDialog.Description = "Select Top Level Project Directory";
                         
-                        if (m.ShowDialog() != DialogResult.OK)
+                        if (folderDialog.ShowDialog() != DialogResult.OK)
                         {
                             return;
                         }
                         else
                         {
-                            rootDir = m.SelectedPath;
+                            rootDir = folderDialog.SelectedPath;
                         }
                     }
                 }
