@@ -359,8 +359,8 @@ namespace Selmetra.Metcal.Editor.Project
 
         public static string MakeAbsolute(string filePath, string filename)
         {
-            string unescapeRelative = Uri.UnescapeDataString(filename.ToString());
-            return Uri.UnescapeDataString(Path.Combine(filePath, unescapeRelative).ToString()).Replace('/', Path.DirectorySeparatorChar).ToString();
+            string unescapeRelative = Uri.UnescapeDataString(filename);
+            return Uri.UnescapeDataString(Path.Combine(filePath, unescapeRelative)).Replace('/', Path.DirectorySeparatorChar);
         }
 
         /// <summary>
