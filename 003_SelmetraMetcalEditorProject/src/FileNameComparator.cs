@@ -51,10 +51,10 @@ namespace Selmetra.Metcal.Editor.Project
         /// </summary>
         public override bool Equals(object obj)
         {
-            FileNameComparator ps = (FileNameComparator)(obj);
+            FileNameComparator that = (FileNameComparator)(obj);
             // The comparison is ordinal and case-sensitive, so "A.sub" and "a.sub" fall into
             // different groups.
-            return ps._name.Equals(this._name);
+            return that._name.Equals(this._name);
         }
 
         /// <summary>
