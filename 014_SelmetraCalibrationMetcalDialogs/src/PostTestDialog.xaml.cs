@@ -94,7 +94,7 @@ namespace Selmetra.Calibration.Metcal.Dialogs
             // its close button and control box are suppressed again each time it regains focus.
             Activated += (source, args) =>
             {
-                WindowHelper.BringToTop((Window) this);
+                WindowHelper.BringToTop(this);
                 WindowHelper.DisableCloseButton(this);
                 WindowHelper.RemoveControlBox(this);
             };

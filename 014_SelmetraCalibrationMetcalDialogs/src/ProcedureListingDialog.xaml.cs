@@ -52,7 +52,7 @@ namespace Selmetra.Calibration.Metcal.Dialogs
 
             Activated += (source, args) =>
             {
-                WindowHelper.BringToTop((Window) this);
+                WindowHelper.BringToTop(this);
                 WindowHelper.DisableCloseButton(this);
                 WindowHelper.DisableMinimizeButton(this);
                 WindowHelper.RemoveControlBox(this);

@@ -114,7 +114,7 @@ namespace Selmetra.Calibration.Metcal.Dialogs
         {
             // EnsureHandle makes sure a native handle exists to give to the help viewer as its
             // parent.
-            WindowInteropHelper interopHelper = new WindowInteropHelper((Window)this);
+            WindowInteropHelper interopHelper = new WindowInteropHelper(this);
             interopHelper.EnsureHandle();
             _app.ShowHelp(interopHelper.Handle, HELP_TOPIC_ID);
         }
