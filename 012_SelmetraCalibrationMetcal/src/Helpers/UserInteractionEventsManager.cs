@@ -74,8 +74,8 @@ namespace Selmetra.Calibration.Metcal.Helpers {
             string header = string.Empty;
             // If Header is null, the header text stays empty. The header text is what subscribers receive
             // as the selected object.
-            if (sender is HeaderedItemsControl panel) {
-                header = panel.Header?.ToString() ?? string.Empty;
+            if (sender is HeaderedItemsControl headeredItem) {
+                header = headeredItem.Header?.ToString() ?? string.Empty;
             }
             TreeViewItemDoubleClicked?.Invoke(now, eventName, senderName, senderTypeName, parentWindowTypeName, header);
         }
