@@ -13,10 +13,10 @@ namespace System.Runtime.CompilerServices
         /// <summary>
         /// Polyfill constructor.
         /// </summary>
-        public RefSafetyRulesAttribute(int a)
+        public RefSafetyRulesAttribute(int version)
         {
             // Discards the argument so the parameter counts as used.
-            _ = a;
+            _ = version;
         }
     }
 }
