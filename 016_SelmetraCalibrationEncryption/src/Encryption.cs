@@ -85,9 +85,7 @@ namespace Selmetra.Calibration.Encryption
             var saltAsString = new String(saltAsChars);
 
             // Hash the password" + "salt"
-            string hashValue = GenerateSha1PasswordHash(plaintextPassword + saltAsString);
-
-            return hashValue;
+            return GenerateSha1PasswordHash(plaintextPassword + saltAsString);
         }
 
         public static string GenerateSha1PasswordHash(string valueToEncrypt)

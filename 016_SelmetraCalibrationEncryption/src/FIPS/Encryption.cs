@@ -77,9 +77,7 @@ namespace Selmetra.Calibration.Encryption.FIPS
             var saltAsString = new String(saltAsChars);
 
             // Hash the password" + "salt"
-            string hashValue = GeneratePasswordHash(plaintextPassword + saltAsString);
-
-            return hashValue;
+            return GeneratePasswordHash(plaintextPassword + saltAsString);
         }
 
         public static string GeneratePasswordHash(string valueToEncrypt)
