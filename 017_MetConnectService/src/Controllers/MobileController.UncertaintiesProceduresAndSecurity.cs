@@ -36,10 +36,9 @@ namespace MetConnectService.Controllers
                     // records.
                     pointUncertainties = JsonConvert.DeserializeObject<List<PointUncertainty>>(json);
                     McsLogger.Log(string.Format("Received {0} records to upsert (json length: {1})", pointUncertainties.Count, json.Length), Selmetra.Calibration.Logger.LogMessageVerbosity.Verbose);
-                    var existingResult = dbContext.spl_Mobile_PointUncertainties_GetAllUIDs();
                     // A null result from the UID query is treated as an empty table, so every
                     // incoming record is inserted.
-                    uids = existingResult?.ToList() ?? new List<Guid?>();
+                    uids = dbContext.spl_Mobile_PointUncertainties_GetAllUIDs()?.ToList() ?? new List<Guid?>();
                 }
                 catch (Exception ex)
                 {
@@ -363,9 +362,8 @@ namespace MetConnectService.Controllers
                     // 500 before any procedure is written. An empty array returns 200.
                     procedures = JsonConvert.DeserializeObject<List<Procedure>>(json);
                     McsLogger.Log(string.Format("Received {0} records to upsert (json length: {1})", procedures.Count, json.Length), Selmetra.Calibration.Logger.LogMessageVerbosity.Verbose);
-                    var existingResult = dbContext.spl_Mobile_Procedures_GetAllUIDs();
                     // With no stored UIDs, every incoming procedure takes the insert branch.
-                    uids = existingResult?.ToList() ?? new List<Guid?>();
+                    uids = dbContext.spl_Mobile_Procedures_GetAllUIDs()?.ToList() ?? new List<Guid?>();
                 }
                 catch (Exception ex)
                 {
@@ -484,9 +482,8 @@ namespace MetConnectService.Controllers
                     // Invalid or null JSON ends with 500 before any link is written.
                     secgrpfldlinks = JsonConvert.DeserializeObject<List<SecurityGroupFieldLinks>>(json);
                     McsLogger.Log(string.Format("Received {0} records to upsert (json length: {1})", secgrpfldlinks.Count, json.Length), Selmetra.Calibration.Logger.LogMessageVerbosity.Verbose);
-                    var existingResult = dbContext.spl_Mobile_SecurityGroupFieldLinks_GetAllUIDs();
                     // A null UID result means every link is inserted.
-                    uids = existingResult?.ToList() ?? new List<Guid?>();
+                    uids = dbContext.spl_Mobile_SecurityGroupFieldLinks_GetAllUIDs()?.ToList() ?? new List<Guid?>();
                 }
                 catch (Exception ex)
                 {
@@ -594,8 +591,7 @@ namespace MetConnectService.Controllers
                     // Invalid or null JSON ends with 500 before any member is written.
                     secgrpmbrs = JsonConvert.DeserializeObject<List<SecurityGroupMember>>(json);
                     McsLogger.Log(string.Format("Received {0} records to upsert (json length: {1})", secgrpmbrs.Count, json.Length), Selmetra.Calibration.Logger.LogMessageVerbosity.Verbose);
-                    var existingResult = dbContext.spl_Mobile_SecurityGroupMembers_GetAllUIDs();
-                    uids = existingResult?.ToList() ?? new List<Guid?>();
+                    uids = dbContext.spl_Mobile_SecurityGroupMembers_GetAllUIDs()?.ToList() ?? new List<Guid?>();
                 }
                 catch (Exception ex)
                 {
@@ -704,8 +700,7 @@ namespace MetConnectService.Controllers
                     // Invalid or null JSON ends with 500 before any group is written.
                     secgrps = JsonConvert.DeserializeObject<List<SecurityGroup>>(json);
                     McsLogger.Log(string.Format("Received {0} records to upsert (json length: {1})", secgrps.Count, json.Length), Selmetra.Calibration.Logger.LogMessageVerbosity.Verbose);
-                    var existingResult = dbContext.spl_Mobile_SecurityGroups_GetAllUIDs();
-                    uids = existingResult?.ToList() ?? new List<Guid?>();
+                    uids = dbContext.spl_Mobile_SecurityGroups_GetAllUIDs()?.ToList() ?? new List<Guid?>();
                 }
                 catch (Exception ex)
                 {
