@@ -80,7 +80,7 @@ namespace MetConnectService.Controllers
 				sw.Stop();
 				McsLogger.Log($"Insert/Update {sw.ElapsedMilliseconds}ms ({recordCount} records processed; {updateCount} updated, {insertCount} inserted, {errorCount} failures, {failedCount} errors)");
 
-				return new HttpResponseMessage((HttpStatusCode)(failedCount + errorCount > 0 ? 409 : 200));
+				return new HttpResponseMessage(failedCount + errorCount > 0 ? HttpStatusCode.Conflict : HttpStatusCode.OK);
 			}
 		}
 
@@ -154,7 +154,7 @@ namespace MetConnectService.Controllers
 				sw.Stop();
 				McsLogger.Log($"Insert/Update {sw.ElapsedMilliseconds}ms ({recordCount} records processed; {updateCount} updated, {insertCount} inserted, {errorCount} failures, {failedCount} errors)");
 
-				return new HttpResponseMessage((HttpStatusCode)(failedCount + errorCount > 0 ? 409 : 200));
+				return new HttpResponseMessage(failedCount + errorCount > 0 ? HttpStatusCode.Conflict : HttpStatusCode.OK);
 			}
 		}
 
@@ -226,7 +226,7 @@ namespace MetConnectService.Controllers
 				sw.Stop();
 				McsLogger.Log($"Insert/Update {sw.ElapsedMilliseconds}ms ({recordCount} records processed; {updateCount} updated, {insertCount} inserted, {errorCount} failures, {failedCount} errors)");
 
-				return new HttpResponseMessage((HttpStatusCode)(failedCount + errorCount > 0 ? 409 : 200));
+				return new HttpResponseMessage(failedCount + errorCount > 0 ? HttpStatusCode.Conflict : HttpStatusCode.OK);
 			}
 		}
 
@@ -300,7 +300,7 @@ namespace MetConnectService.Controllers
 				sw.Stop();
 				McsLogger.Log($"Insert/Update {sw.ElapsedMilliseconds}ms ({recordCount} records processed; {updateCount} updated, {insertCount} inserted, {errorCount} failures, {failedCount} errors)");
 
-				return new HttpResponseMessage((HttpStatusCode)(failedCount + errorCount > 0 ? 409 : 200));
+				return new HttpResponseMessage(failedCount + errorCount > 0 ? HttpStatusCode.Conflict : HttpStatusCode.OK);
 			}
 		}
 	}
