@@ -118,14 +118,12 @@ namespace Selmetra.Calibration.Api.Helpers
 
             if (type.Equals(typeof(vw_AssetsWithEx)))
             {
-                Expression<Func<vw_AssetsWithEx, bool>> predicate = Expression.Lambda<Func<vw_AssetsWithEx, bool>>(filterExpression, new ParameterExpression[] { param });
-                return predicate;
+                return Expression.Lambda<Func<vw_AssetsWithEx, bool>>(filterExpression, new ParameterExpression[] { param });
             }
            
             if (type.Equals(typeof(vw_WorkOrdersWithEx)))
             {
-                Expression<Func<vw_WorkOrdersWithEx, bool>> predicate = Expression.Lambda<Func<vw_WorkOrdersWithEx, bool>>(filterExpression, new ParameterExpression[] { param });
-                return predicate;
+                return Expression.Lambda<Func<vw_WorkOrdersWithEx, bool>>(filterExpression, new ParameterExpression[] { param });
             }
 
             throw new ArgumentException(type.Name + " is not a supported table or view.");
