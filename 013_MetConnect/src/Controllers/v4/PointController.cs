@@ -50,8 +50,7 @@ namespace MetConnect.Controllers.v4
             {
                 // code and message are passed by ref so the helper can hand back its reason for
                 // refusing, which goes to the caller unchanged.
-                var isAuthorized = AuthorizationHelper.ValidateAuthorizationToken(Request.Headers, Authentication.Instance.SerialNumber, out code, out message);
-                if (!isAuthorized)
+                if (!AuthorizationHelper.ValidateAuthorizationToken(Request.Headers, Authentication.Instance.SerialNumber, out code, out message))
                 {
                     return ResponseHelper.CreateResponse(Request, code, message);
                 }
@@ -156,8 +155,7 @@ namespace MetConnect.Controllers.v4
             // Same token check and key parsing as ListPointsByResult, with the same error codes.
             try
             {
-                var isAuthorized = AuthorizationHelper.ValidateAuthorizationToken(Request.Headers, Authentication.Instance.SerialNumber, out code, out message);
-                if (!isAuthorized)
+                if (!AuthorizationHelper.ValidateAuthorizationToken(Request.Headers, Authentication.Instance.SerialNumber, out code, out message))
                 {
                     return ResponseHelper.CreateResponse(Request, code, message);
                 }
