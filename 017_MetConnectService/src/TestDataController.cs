@@ -16,7 +16,7 @@ namespace MetConnectService
 {
     public class TestDataController : ApiController
     {
-        private const int UNUQUE_KEY_CONSTRAINT_EXCEPTION = 2627;
+        private const int UNIQUE_KEY_CONSTRAINT_EXCEPTION = 2627;
         [HttpPost]
         public HttpResponseMessage PostTestData(HttpRequestMessage request)
         {
@@ -168,7 +168,7 @@ namespace MetConnectService
                 McsLogger.Log(e);
 
                 SqlException sqlEx = e.InnerException == null ? e as SqlException : e.InnerException as SqlException;
-                if(sqlEx != null && sqlEx?.Number == UNUQUE_KEY_CONSTRAINT_EXCEPTION )
+                if(sqlEx != null && sqlEx?.Number == UNIQUE_KEY_CONSTRAINT_EXCEPTION )
                 {
                     //unique key record exist, just return we have the record
                     rows = 1;
@@ -253,7 +253,7 @@ namespace MetConnectService
                 McsLogger.Log(e);
 
                 SqlException sqlEx = e.InnerException == null ? e as SqlException : e.InnerException as SqlException;
-                if (sqlEx != null && sqlEx?.Number == UNUQUE_KEY_CONSTRAINT_EXCEPTION)
+                if (sqlEx != null && sqlEx?.Number == UNIQUE_KEY_CONSTRAINT_EXCEPTION)
                 {
                     //unique key record exist, just return we have the record
                     rows = 1;
@@ -325,7 +325,7 @@ namespace MetConnectService
                 McsLogger.Log(e);
 
                 SqlException sqlEx = e.InnerException == null ? e as SqlException : e.InnerException as SqlException;
-                if (sqlEx != null && sqlEx?.Number == UNUQUE_KEY_CONSTRAINT_EXCEPTION)
+                if (sqlEx != null && sqlEx?.Number == UNIQUE_KEY_CONSTRAINT_EXCEPTION)
                 {
                     //unique key record exist, just return we have the record
                     rows = 1;
@@ -467,7 +467,7 @@ namespace MetConnectService
                 McsLogger.Log(e);
 
                 SqlException sqlEx = e.InnerException == null ? e as SqlException : e.InnerException as SqlException;
-                if (sqlEx != null && sqlEx?.Number == UNUQUE_KEY_CONSTRAINT_EXCEPTION)
+                if (sqlEx != null && sqlEx?.Number == UNIQUE_KEY_CONSTRAINT_EXCEPTION)
                 {
                     //unique key record exist, just return we have the record
                     rows = 1;
@@ -573,7 +573,7 @@ namespace MetConnectService
                 McsLogger.Log(e);
 
                 SqlException sqlEx = e.InnerException == null ? e as SqlException : e.InnerException as SqlException;
-                if (sqlEx != null && sqlEx?.Number == UNUQUE_KEY_CONSTRAINT_EXCEPTION)
+                if (sqlEx != null && sqlEx?.Number == UNIQUE_KEY_CONSTRAINT_EXCEPTION)
                 {
                     //unique key record exist, just return we have the record
                     rows = 1;
@@ -799,7 +799,7 @@ namespace MetConnectService
                 McsLogger.Log(e);
 
                 SqlException sqlEx = e.InnerException == null ? e as SqlException : e.InnerException as SqlException;
-                if (sqlEx != null && sqlEx?.Number == UNUQUE_KEY_CONSTRAINT_EXCEPTION)
+                if (sqlEx != null && sqlEx?.Number == UNIQUE_KEY_CONSTRAINT_EXCEPTION)
                 {
                     //unique key record exist, just return we have the record
                     rows = 1;
@@ -905,7 +905,7 @@ namespace MetConnectService
                 McsLogger.Log(e);
 
                 SqlException sqlEx = e.InnerException == null ? e as SqlException : e.InnerException as SqlException;
-                if (sqlEx != null && sqlEx?.Number == UNUQUE_KEY_CONSTRAINT_EXCEPTION)
+                if (sqlEx != null && sqlEx?.Number == UNIQUE_KEY_CONSTRAINT_EXCEPTION)
                 {
                     //unique key record exist, just return we have the record
                     rows = 1;
@@ -960,7 +960,7 @@ namespace MetConnectService
                 McsLogger.Log(e);
 
                 SqlException sqlEx = e.InnerException == null ? e as SqlException : e.InnerException as SqlException;
-                if (sqlEx != null && sqlEx?.Number == UNUQUE_KEY_CONSTRAINT_EXCEPTION)
+                if (sqlEx != null && sqlEx?.Number == UNIQUE_KEY_CONSTRAINT_EXCEPTION)
                 {
                     //unique key record exist, just return we have the record
                     rows = 1;
@@ -1008,7 +1008,7 @@ namespace MetConnectService
                 McsLogger.Log(e);
 
                 SqlException sqlEx = e.InnerException == null ? e as SqlException : e.InnerException as SqlException;
-                if (sqlEx != null && sqlEx?.Number == UNUQUE_KEY_CONSTRAINT_EXCEPTION)
+                if (sqlEx != null && sqlEx?.Number == UNIQUE_KEY_CONSTRAINT_EXCEPTION)
                 {
                     //unique key record exist, just return we have the record
                     rows = 1;
