@@ -190,14 +190,12 @@ internal partial class Module1
 
     internal static int db_ChangePassword()
     {
-        int result = 1;
-        return result;
+        return 1;
     }
 
     internal static bool db_Enabled()
     {
-        bool result = Module1.isLoggedIn;
-        return result;
+        return Module1.isLoggedIn;
     }
 
     /// <summary>
@@ -220,14 +218,12 @@ internal partial class Module1
 
     internal static unsafe Metcal.Storage.IAsset db_getAsset(sbyte* assetNumber)
     {
-        Metcal.Storage.IAsset result = mcs().GetAsset(strUtf8(assetNumber), false);
-        return result;
+        return mcs().GetAsset(strUtf8(assetNumber), false);
     }
 
     internal static unsafe bool db_assetExists(sbyte* assetNumber)
     {
-        bool result = (db_getAsset(assetNumber) != null) ? true : false;
-        return result;
+        return db_getAsset(assetNumber) != null;
     }
 
     internal static bool eepl()
@@ -309,92 +305,77 @@ internal partial class Module1
 
     internal static bool db_add_update_user_account(UserAccount user, bool silent)
     {
-        bool result = mcs().AddUpdateUserAccount(user, silent);
-        return result;
+        return mcs().AddUpdateUserAccount(user, silent);
     }
 
     internal static bool db_delete_user_account(Guid id)
     {
-        bool result = mcs().DeleteUserAccount(id);
-        return result;
+        return mcs().DeleteUserAccount(id);
     }
 
     internal static string db_current_user_name()
     {
-        string result = mcs().UserName;
-        return result;
+        return mcs().UserName;
     }
 
     internal static List<UserAccount> db_get_all_user_accounts(bool includeInactive, bool includeDeleted)
     {
-        List<UserAccount> result = mcs().GetAllUserAccounts(includeInactive, includeDeleted);
-        return result;
+        return mcs().GetAllUserAccounts(includeInactive, includeDeleted);
     }
 
     internal static UserAccount db_get_user_account(Guid userId)
     {
-        UserAccount result = mcs().GetUserAccount(userId);
-        return result;
+        return mcs().GetUserAccount(userId);
     }
 
     internal static List<SecurityGroupItem> db_get_all_security_groups(bool silent)
     {
-        List<SecurityGroupItem> result = mcs().GetAllSecurityGroups(silent);
-        return result;
+        return mcs().GetAllSecurityGroups(silent);
     }
 
     internal static List<UserAccount> db_get_all_members_for_security_group(Guid id)
     {
-        List<UserAccount> result = mcs().GetAllMembersForSecurityGroup(id);
-        return result;
+        return mcs().GetAllMembersForSecurityGroup(id);
     }
 
     internal static List<SecurityPermissionItem> db_get_all_permissions_for_group(Guid groupID)
     {
-        List<SecurityPermissionItem> result = mcs().GetAllPermissionsForGroup(groupID);
-        return result;
+        return mcs().GetAllPermissionsForGroup(groupID);
     }
 
     internal static List<SecurityUserGroupItem> db_get_all_groups_for_user(Guid userID)
     {
-        List<SecurityUserGroupItem> result = mcs().GetAllGroupsForUser(userID);
-        return result;
+        return mcs().GetAllGroupsForUser(userID);
     }
 
     internal static bool db_set_permission_for_group(Guid groupID, Guid permissionSecurityLinkID, bool isActive)
     {
-        bool result = mcs().SetPermissionForGroup(groupID, permissionSecurityLinkID, isActive);
-        return result;
+        return mcs().SetPermissionForGroup(groupID, permissionSecurityLinkID, isActive);
     }
 
     internal static bool db_delete_security_group(Guid id)
     {
-        bool result = mcs().DeleteSecurityGroup(id);
-        return result;
+        return mcs().DeleteSecurityGroup(id);
     }
 
     internal static bool db_add_security_group(string groupName, Guid groupID)
     {
-        bool result = mcs().AddSecurityGroup(groupName, groupID);
-        return result;
+        return mcs().AddSecurityGroup(groupName, groupID);
     }
 
     internal static bool db_add_user_to_security_group(Guid groupID, Guid userID, bool silent)
     {
-        bool result = mcs().AddUserToSecurityGroup(groupID, userID, silent);
-        return result;
+        return mcs().AddUserToSecurityGroup(groupID, userID, silent);
     }
 
     internal static bool db_remove_user_from_security_group(Guid groupID, Guid userID)
     {
-        bool result = mcs().RemoveUserFromSecurityGroup(groupID, userID);
-        return result;
+        return mcs().RemoveUserFromSecurityGroup(groupID, userID);
     }
 
     internal static List<AssetIntervalInfo> db_get_all_assets_interval_info(string instrumentList)
     {
-        List<AssetIntervalInfo> result = mcs().GetAllAssetsIntervalInfo(instrumentList);
-        return result;
+        return mcs().GetAllAssetsIntervalInfo(instrumentList);
     }
 
     /// <summary>
@@ -407,8 +388,7 @@ internal partial class Module1
             assetIntervalInfo.Interval, 
             assetIntervalInfo.IntervalUnits);
 
-        var result = mcs().SaveAssetIntervalInfo(assetIntervalInfo);
-        return result;
+        return mcs().SaveAssetIntervalInfo(assetIntervalInfo);
     }
 
     internal static List<LicenseInUse> db_get_all_licenses_in_use()
@@ -691,8 +671,7 @@ internal partial class Module1
 
     internal static unsafe int dev_addr(ushort code, addr* addr)
     {
-        int result = dev_addr_(code, addr, 1);
-        return result;
+        return dev_addr_(code, addr, 1);
     }
 
     /// <summary>
@@ -731,8 +710,7 @@ internal partial class Module1
 
     internal static unsafe ushort attrcode(ushort dev, sbyte* name)
     {
-        ushort result = (ushort)DeviceHelper.AttributeCode((DeviceCode)dev, strUtf8(name));
-        return result;
+        return (ushort)DeviceHelper.AttributeCode((DeviceCode)dev, strUtf8(name));
     }
 
     internal static unsafe bool checkXREFString(sbyte* str)
@@ -913,8 +891,7 @@ internal partial class Module1
         {
             num++;
         }
-        int result = num;
-        return result;
+        return num;
     }
 
     /// <summary>
@@ -972,14 +949,12 @@ internal partial class Module1
 
     internal static int dev_incomplete()
     {
-        int result = bwhm;
-        return result;
+        return bwhm;
     }
 
     internal static int dev_make_sct_from_icm_ext()
     {
-        int result = eett();
-        return result;
+        return eett();
     }
 
     /// <summary>
@@ -1094,7 +1069,6 @@ internal partial class Module1
         {
                 num = -1;
         }
-        short result2 = num;
-        return result2;
+        return num;
     }
 }

@@ -424,8 +424,7 @@ Module1.Sleep((uint)displayTimeMs);
 
 		public static bool ConfigReadFile()
 {
-bool Result = Module1.dev_readFile();
-return Result;
+return Module1.dev_readFile();
 }
 
 		public static void Free()
@@ -460,8 +459,7 @@ else
 // comparison is case-sensitive.
 Value = MetcalConfigurationManager.Instance.WorkstationId.EndsWith("_Mobile");
 }
-bool Result = Value;
-return Result;
+return Value;
 }
 }
 
@@ -472,8 +470,7 @@ return Result;
 		/// </returns>
 		public static bool DownloadStorageLogFileArchive(string zipDir)
 {
-bool Result = Module1.mcs().DownloadLogFileArchive(zipDir);
-return Result;
+return Module1.mcs().DownloadLogFileArchive(zipDir);
 }
 
 		/// <summary>Function that provides the Mobile Check-Out functionality</summary>
@@ -483,8 +480,7 @@ return Result;
 PopulateMobileSettings();
 bool Value = MetConnectMobile.CheckOut(Module1.mobile_db());
 GC.KeepAlive(this);
-bool Result = Value;
-return Result;
+return Value;
 }
 
 		/// <summary>Function that provides the Mobile Check-In functionality</summary>
@@ -494,8 +490,7 @@ return Result;
 PopulateMobileSettings();
 bool Value = MetConnectMobile.CheckIn(Module1.mobile_db());
 GC.KeepAlive(this);
-bool Result = Value;
-return Result;
+return Value;
 }
 
 		/// <summary>Function that shows the help file</summary>
@@ -512,8 +507,7 @@ GC.KeepAlive(this);
 {
 int Value = Module1.tm_exec("mce32.exe");
 GC.KeepAlive(this);
-int Result = Value;
-return Result;
+return Value;
 }
 
 		/// <summary>Launches MET/TEAM Procedure selector dialog</summary>
@@ -570,8 +564,7 @@ updateSelectedAssetObject();
 GUI.exzv(new EventSelectAsset(selected_asset.Number));
 }
 GC.KeepAlive(this);
-int Result = Value;
-return Result;
+return Value;
 }
 
 		public int SelectProcedureExecutableByFileName()
@@ -644,8 +637,7 @@ proc_name = procedure;
 }
 Cmd.TypeProcedureDefaultUID = tpd_uid;
 GC.KeepAlive(this);
-bool Result = UpdateProcedureInfo(proc_name, tpd_uid);
-return Result;
+return UpdateProcedureInfo(proc_name, tpd_uid);
 }
 
 		public string DownloadPxeFromUrl(string url, string hashValue)
@@ -717,8 +709,7 @@ Err = true;
 }
 }
 GC.KeepAlive(this);
-bool Result = Err;
-return Result;
+return Err;
 }
 
 		/// <summary>Lauches Select Asset dialog</summary>
@@ -732,24 +723,21 @@ if (Value == 1)
 updateSelectedAssetObject();
 }
 GC.KeepAlive(this);
-int Result = Value;
-return Result;
+return Value;
 }
 
 		public int Terminate()
 {
 int Value = Module1.terminate_run();
 GC.KeepAlive(this);
-int Result = Value;
-return Result;
+return Value;
 }
 
 		public int TerminateStep()
 {
 int Value = Module1.terminate_step();
 GC.KeepAlive(this);
-int Result = Value;
-return Result;
+return Value;
 }
 
 		public static IDictionary<string, Metcal.Storage.ConfigFileItem> GetWorkstationConfigfilesList()
@@ -864,8 +852,7 @@ get
 {
 bool Value = Module1.mc_is_cal_underway();
 GC.KeepAlive(this);
-bool Result = Value;
-return Result;
+return Value;
 }
 }
 
@@ -873,8 +860,7 @@ return Result;
 {
 get
 {
-bool Result = Module1.useMetConnect();
-return Result;
+return Module1.useMetConnect();
 }
 }
 
@@ -882,8 +868,7 @@ return Result;
 {
 get
 {
-bool Result = Module1.useMetTeam();
-return Result;
+return Module1.useMetTeam();
 }
 }
 
@@ -894,8 +879,7 @@ get
 // True when the native demo mode flag is off.
 bool Value = !Module1.demo_mode();
 GC.KeepAlive(this);
-bool Result = Value;
-return Result;
+return Value;
 }
 }
 
@@ -905,8 +889,7 @@ return Result;
 {
 get
 {
-string Result = proc_name;
-return Result;
+return proc_name;
 }
 }
 
@@ -914,8 +897,7 @@ return Result;
 {
 get
 {
-IRunTimeAsset Result = selected_asset;
-return Result;
+return selected_asset;
 }
 }
 
@@ -923,112 +905,98 @@ return Result;
 {
 bool Value = Module1.db_add_update_user_account(user, silent);
 GC.KeepAlive(this);
-bool Result = Value;
-return Result;
+return Value;
 }
 
 		public bool DeleteUserAccount(Guid id)
 {
 bool Value = Module1.db_delete_user_account(id);
 GC.KeepAlive(this);
-bool Result = Value;
-return Result;
+return Value;
 }
 
 		public List<UserAccount> GetAllUserAccounts(bool includeInactive, bool includeDeleted)
 {
 List<UserAccount> Value = Module1.db_get_all_user_accounts(includeInactive, includeDeleted);
 GC.KeepAlive(this);
-List<UserAccount> Result = Value;
-return Result;
+return Value;
 }
 
 		public List<SecurityGroupItem> GetAllSecurityGroups(bool silent)
 {
 List<SecurityGroupItem> Value = Module1.db_get_all_security_groups(silent);
 GC.KeepAlive(this);
-List<SecurityGroupItem> Result = Value;
-return Result;
+return Value;
 }
 
 		public List<UserAccount> GetAllMembersForSecurityGroup(Guid groupID)
 {
 List<UserAccount> Value = Module1.db_get_all_members_for_security_group(groupID);
 GC.KeepAlive(this);
-List<UserAccount> Result = Value;
-return Result;
+return Value;
 }
 
 		public List<SecurityPermissionItem> GetAllPermissionsForGroup(Guid groupID)
 {
 List<SecurityPermissionItem> Value = Module1.db_get_all_permissions_for_group(groupID);
 GC.KeepAlive(this);
-List<SecurityPermissionItem> Result = Value;
-return Result;
+return Value;
 }
 
 		public List<SecurityUserGroupItem> GetAllGroupsForUser(Guid userID)
 {
 List<SecurityUserGroupItem> Value = Module1.db_get_all_groups_for_user(userID);
 GC.KeepAlive(this);
-List<SecurityUserGroupItem> Result = Value;
-return Result;
+return Value;
 }
 
 		public bool SetPermissionForGroup(Guid groupID, Guid permissionSecurityLinkID, bool isActive)
 {
 bool Value = Module1.db_set_permission_for_group(groupID, permissionSecurityLinkID, isActive);
 GC.KeepAlive(this);
-bool Result = Value;
-return Result;
+return Value;
 }
 
 		public bool DeleteSecurityGroup(Guid id)
 {
 bool Value = Module1.db_delete_security_group(id);
 GC.KeepAlive(this);
-bool Result = Value;
-return Result;
+return Value;
 }
 
 		public bool AddSecurityGroup(string groupName, Guid groupID)
 {
 bool Value = Module1.db_add_security_group(groupName, groupID);
 GC.KeepAlive(this);
-bool Result = Value;
-return Result;
+return Value;
 }
 
 		public bool AddUserToSecurityGroup(Guid groupID, Guid userID, bool silent)
 {
 bool Value = Module1.db_add_user_to_security_group(groupID, userID, silent);
 GC.KeepAlive(this);
-bool Result = Value;
-return Result;
+return Value;
 }
 
 		public bool RemoveUserFromSecurityGroup(Guid groupID, Guid userID)
 {
 bool Value = Module1.db_remove_user_from_security_group(groupID, userID);
 GC.KeepAlive(this);
-bool Result = Value;
-return Result;
+return Value;
 }
 
 		public UserAccount GetUserAccount(Guid userId)
 {
 UserAccount Value = Module1.db_get_user_account(userId);
 GC.KeepAlive(this);
-UserAccount Result = Value;
-return Result;
+return Value;
 }
 
 		public string GetCurrentUserName()
 {
 string Value = Module1.db_current_user_name();
 GC.KeepAlive(this);
-string Result = Value;
-return Result;
+return Value;
 }
 
 		public List<LicenseInUse> GetAllLicensesInUse()
