@@ -579,7 +579,7 @@ internal partial class Module1
         // Notes are always refreshed from the download, even when notesOnly is set, and fall back
         // to an empty string when nothing comes back.
         metcalConfigFile = (MetConnectService.ConfigFile)mcs().DownloadConfigFile(metcalIni, computerName, friendlyName, true);
-        CommonTools.WorkstationNotes = (metcalConfigFile == null) ? string.Empty : (string)metcalConfigFile.mNotes;
+        CommonTools.WorkstationNotes = (metcalConfigFile == null) ? string.Empty : metcalConfigFile.mNotes;
 
         if (!notesOnly)
         { 
@@ -639,10 +639,10 @@ internal partial class Module1
     }
     internal static int delay(uint ms)
     {
-        uint now = GetTickCount(), t, elapsed = ms;
-        // The loop runs until the adjusted elapsed count is used up; a pending break message ends
+        uint now = GetTickCount(), t, remaining = ms;
+        // The loop runs until the adjusted remaining count is used up; a pending break message ends
         // the wait early and returns 0, while a full wait returns 1.
-        for (t = now; (t - now) < elapsed;)
+        for (t = now; (t - now) < remaining;)
         {
             if (peek_break_msg() != 0)
             {
@@ -657,9 +657,9 @@ internal partial class Module1
             if (t < now)
             {
                 uint forward = 0x7fffffff - now + t;
-                if (elapsed > forward)
+                if (remaining > forward)
                 {
-                    elapsed -= forward;
+                    remaining -= forward;
                     now = t;
                 }
                 else

@@ -320,7 +320,7 @@ return dateFormatted;
 // with GUI mode off, then logging is configured and the banner written, and only then Init runs.
 mcm = MetcalConfigurationManager.Instance;
 GUI.SetCommandRunner(runner);
-Module1.cmd_setExe(2u);
+Module1.cmd_setExe(Cmd.EXE_RUNTIME);
 FirstInit();
 // The constructor starts in command-line mode; a GUI host has to call SetHasGui(true) afterwards.
 SetHasGui(on: false);
@@ -334,7 +334,7 @@ SetLoggingFlushInterval();
 MCLogger.Log("************************************", LogVerbosity.Info);
 MCLogger.Log("MET/CAL Runtime", LogVerbosity.Info);
 MCLogger.Log("MET/CAL Version: " + VersionUtilites.MetcalVersionFormattedFull, LogVerbosity.Info);
-MCLogger.Log("  Verbosity: " + ((LogVerbosity)MCLogger.Verbosity).ToString(), LogVerbosity.Info);
+MCLogger.Log("  Verbosity: " + MCLogger.Verbosity.ToString(), LogVerbosity.Info);
 var logSetting = MCLogger.MaximumDays;
 MCLogger.Log("  MaxDays: " + logSetting.ToString(), LogVerbosity.Info);
 logSetting = MCLogger.LogFileSizeLimitBytes;
@@ -514,26 +514,26 @@ return Value;
 		/// <returns>Return 1 if ok otherwise 0 </returns>
 		public int SelectMETTEAMProcedure(ValueType handle)
 {
-string tpdUid1 = null;
+string selectedTpdUid = null;
 string selProcedure = null;
 setActiveWindowHandle(handle);
-tpdUid1 = Module1.cal_selectProcedureForType(uut.TypeUid);
+selectedTpdUid = Module1.cal_selectProcedureForType(uut.TypeUid);
 int Result;
-if (string.IsNullOrEmpty(tpdUid1))
+if (string.IsNullOrEmpty(selectedTpdUid))
 {
 GC.KeepAlive(this);
 Result = 0;
 }
 else
 {
-selProcedure = Module1.cal_getProcedureNameByTpdUid(tpdUid1);
+selProcedure = Module1.cal_getProcedureNameByTpdUid(selectedTpdUid);
 int procSelected = 0;
 // Only .pxe procedures are accepted; any other name, or one whose info cannot be shown, clears the
 // selection and shows the deprecated-procedure message, yet the method still returns 1 because a
 // type procedure was chosen.
 if (selProcedure.EndsWith(".pxe", StringComparison.OrdinalIgnoreCase))
 {
-tpd_uid = tpdUid1;
+tpd_uid = selectedTpdUid;
 proc_name = selProcedure;
 procSelected = ((!UpdateProcedureInfo(proc_name, tpd_uid)) ? 0 : 1);
 }
@@ -696,7 +696,7 @@ tpd_uid = null;
 {
 // True only when a name was given and the asset was found; a null name leaves uut and the selected
 // asset as they were.
-bool Err = false;
+bool found = false;
 
 if (assetName != null)
 {
@@ -705,11 +705,11 @@ uut = null;
 if (Module1.cal_getAsset(ref uut, assetName,false))
 {
 updateSelectedAssetObject();
-Err = true;
+found = true;
 }
 }
 GC.KeepAlive(this);
-return Err;
+return found;
 }
 
 		/// <summary>Lauches Select Asset dialog</summary>
