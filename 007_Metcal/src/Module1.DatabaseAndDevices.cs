@@ -502,7 +502,6 @@ internal partial class Module1
         int retVal;
         string computerName = null;
         string friendlyName = null;
-        Exception retException = null;
 
         MCLogger.Log("db_getOrSetConfigFilesFromDB", LogVerbosity.Verbose);
         MCLogger.Log(String.Format("  notesOnly: {0}", notesOnly), LogVerbosity.Normal);
@@ -549,10 +548,9 @@ internal partial class Module1
         }
         catch (Exception ex)
         {
-            retException = ex;
             retVal = -1;
 
-            MCLogger.Log(retException, true);
+            MCLogger.Log(ex, true);
         }
 
         return retVal;

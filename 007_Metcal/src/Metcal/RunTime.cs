@@ -794,7 +794,6 @@ return Result;
 		public static bool InitInstrumentConfiguration()
 {
 bool Result;
-Exception ex = null;
 
 string workstationId = null;
 Selmetra.Calibration.Communications.CommunicationManager.Instance.GpibBoardEnumerationUpdateEvent += OnGpibBoardEnumerationUpdateEvent;
@@ -819,8 +818,7 @@ PersistConfigFiles(Environment.MachineName, workstationId, CommonTools.Workstati
 }
 catch (Exception tcex)
 {
-ex = tcex;
-MCLogger.Log(ex, true);
+MCLogger.Log(tcex, true);
 }
 }
 
