@@ -249,8 +249,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
                         CommonTools.AutoRun_CmmsSystem &&
                         !string.IsNullOrWhiteSpace(global::Metcal.Cmd.GroupRunUID));
 
-                    // Indexes follow the Tabs enum: 1 is Run, 0 is Setup, 3 is Configure.
-                    SelectedTabIndex = CommonTools.AutoRun_CmmsSystem ? 1 : (ShowSetupTab ? 0 : 3);
+                    SelectedTabIndex = CommonTools.AutoRun_CmmsSystem ? (int)Tabs.Run : (ShowSetupTab ? (int)Tabs.Setup : (int)Tabs.Configure);
 
                     // The dialog is shown only when launched from CalStudio with push disabled;
                     // choosing OK requests shutdown, Cancel continues.
@@ -280,7 +279,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
                     if (!string.IsNullOrWhiteSpace(global::Metcal.Cmd.Asset))
                         RunTimeStepSetupViewModel.SelectAsset(false);
                     CommonTools.SetAutoRun_CmmsSystem(true);
-                    this.SelectedTabIndex = 1; // Run Tab
+                    this.SelectedTabIndex = (int)Tabs.Run;
                 }
             }
             // Check for a PXE procedure specified on the command line
@@ -310,7 +309,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
                                 if (HavePermissionToPlay() == true)
                                 {
                                     MCLogger.Log("Running procedure...", LogVerbosity.Verbose);
-                                    this.SelectedTabIndex = 1; // Run Tab
+                                    this.SelectedTabIndex = (int)Tabs.Run;
                                     CommonTools.SetAutoRun_Local(true);
                                 }
                             }
@@ -480,7 +479,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
         {
             // This places the focus on the help window now that we call
             // ShowHelp with a handle
-            App.RunTime.ShowHelp(new IntPtr((int)0), topicID);
+            App.RunTime.ShowHelp(new IntPtr(0), topicID);
         }
 
         // This method decides which is the active tab and returns its index
