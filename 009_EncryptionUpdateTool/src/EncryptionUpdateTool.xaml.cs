@@ -216,10 +216,10 @@ namespace EncryptionUpdateTool {
                 SelectedSourceDatabase.ItemsSource = availableDatabases;
 
                 if (SelectedSourceDatabase.Items.Count > 0) {
-                    var newDataSource = availableDatabases.IndexOf(currentDataSource);
+                    var previousIndex = availableDatabases.IndexOf(currentDataSource);
                     // The earlier selection is kept only when it is found at a position above 0.
                     // Otherwise the first database is selected.
-                    SelectedSourceDatabase.SelectedIndex = newDataSource > 0 ? newDataSource : 0;
+                    SelectedSourceDatabase.SelectedIndex = previousIndex > 0 ? previousIndex : 0;
                 }
 
                 if (SelectedSourceDatabase.ItemsSource == null) {
@@ -238,10 +238,10 @@ namespace EncryptionUpdateTool {
         /// <summary>
         /// Updates the state of the application and changes the cursor to the one provided
         /// </summary>
-        /// <param name="isBusy">whether the application is responding normally</param>
+        /// <param name="isEnabled">whether the application is responding normally</param>
         /// <param name="cursor">Cursor to use</param>
-        private void setApplicationState(bool isBusy, Cursor cursor) {
-            ApplicationWindow.IsEnabled = isBusy;
+        private void setApplicationState(bool isEnabled, Cursor cursor) {
+            ApplicationWindow.IsEnabled = isEnabled;
             Mouse.OverrideCursor = cursor;
         }
 
@@ -335,11 +335,11 @@ namespace EncryptionUpdateTool {
 
                         errorLog.WriteErrorLog($"Processing table: {tableName}");
                         var currentRecord = 0;
-                        var recordUUID = tableInfo[tableName];
-                        var recordHashType = tableName.Equals("Users") ? "cPassword" : "cMd5";
+                        var uidColumn = tableInfo[tableName];
+                        var hashColumn = tableName.Equals("Users") ? "cPassword" : "cMd5";
                         var recordsToUpdate = 0;
 
-                        using (SqlCommand cmdCount = new SqlCommand($"SELECT COUNT(*) FROM {tableName} WHERE [{recordHashType}] IS NOT NULL", conn)) {
+                        using (SqlCommand cmdCount = new SqlCommand($"SELECT COUNT(*) FROM {tableName} WHERE [{hashColumn}] IS NOT NULL", conn)) {
                             var countResult = cmdCount.ExecuteScalar();
                             // ExecuteScalar may return null or DBNull. Formatting the result as
                             // text and parsing it covers both cases, and on failure the table is
@@ -357,7 +357,7 @@ namespace EncryptionUpdateTool {
                             // the SqlDataReader is still reading.
                             var sqlCommands = new List<string>();
                             var expectedHashSize = 0;
-                            errorLog.WriteErrorLog($"Querying {tableName} non-NULL {recordHashType} records...");
+                            errorLog.WriteErrorLog($"Querying {tableName} non-NULL {hashColumn} records...");
                             var queryTable = string.Empty;
                             if (tableName == "Users") {
                                 expectedHashSize = 40;
@@ -366,30 +366,30 @@ namespace EncryptionUpdateTool {
                                     passwordLog.Add("UserName,Password,Email1,Email2");
                                 }
 
-                                queryTable = $"SELECT [{recordUUID}], [{recordHashType}], [cUserName], [lActive], [lDeleted], [cEmail1], [cEmail2] FROM {tableName} WHERE [{recordHashType}] IS NOT NULL";
+                                queryTable = $"SELECT [{uidColumn}], [{hashColumn}], [cUserName], [lActive], [lDeleted], [cEmail1], [cEmail2] FROM {tableName} WHERE [{hashColumn}] IS NOT NULL";
                             } else {
                                 expectedHashSize = 32;
 
-                                queryTable = $"SELECT [{recordUUID}], [{recordHashType}], [iFile], [lActive], [lDeleted] FROM {tableName} WHERE [{recordHashType}] IS NOT NULL";
+                                queryTable = $"SELECT [{uidColumn}], [{hashColumn}], [iFile], [lActive], [lDeleted] FROM {tableName} WHERE [{hashColumn}] IS NOT NULL";
                             }
                             using (SqlCommand cmdCalibrationItems = new SqlCommand(queryTable, conn)) {
                                 using (SqlDataReader reader = cmdCalibrationItems.ExecuteReader()) {
                                     while (reader.Read()) {
                                         Guid recordUid = reader.GetGuid(0);
                                         string oldHash = reader.GetString(1);
-                                        var countActive = reader.GetInt32(3) == -1;
-                                        var countDeleted = reader.GetInt32(4) == -1;
-                                        var cActive = $"ACTIVE: {countActive}";
-                                        var cDeleted = $"DELETED: {countDeleted}";
+                                        var isActive = reader.GetInt32(3) == -1;
+                                        var isDeleted = reader.GetInt32(4) == -1;
+                                        var cActive = $"ACTIVE: {isActive}";
+                                        var cDeleted = $"DELETED: {isDeleted}";
 
                                         // recordsToUpdate comes from the earlier COUNT query. If
                                         // rows change between that query and this read, the
                                         // progress maximum may not match the rows actually read.
-                                        progressBarUpdater($"Checking {tableName}.{recordUUID}='{recordUid}'", recordsToUpdate, 1, currentRecord);
+                                        progressBarUpdater($"Checking {tableName}.{uidColumn}='{recordUid}'", recordsToUpdate, 1, currentRecord);
 
                                         //Check for a non-FIPS hash
                                         if (oldHash.Length == expectedHashSize) {
-                                            errorLog.WriteErrorLog($"Checking current {recordHashType} field value for {tableName}.{recordUUID}='{recordUid}'...");
+                                            errorLog.WriteErrorLog($"Checking current {hashColumn} field value for {tableName}.{uidColumn}='{recordUid}'...");
 
                                             if (tableName == "Users") {
                                                 var userName = reader.GetString(2);
@@ -405,22 +405,22 @@ namespace EncryptionUpdateTool {
                                                 // password. Other users are reset only when
                                                 // temporary passwords were requested and the account
                                                 // is active and not deleted, where -1 marks true.
-                                                if (isAdmin || (updateUserPasswords && countActive && !countDeleted)) {
-                                                    errorLog.WriteErrorLog($"Computing new FIPS-compliant hash value for {tableName}.{recordUUID}='{recordUid}'...");
+                                                if (isAdmin || (updateUserPasswords && isActive && !isDeleted)) {
+                                                    errorLog.WriteErrorLog($"Computing new FIPS-compliant hash value for {tableName}.{uidColumn}='{recordUid}'...");
                                                     var newPassword = isAdmin ? "admin" : GenerateRandomPassword(12);
                                                     var newHash = Encryption.FIPS.Encryption.HashPassword(newPassword, recordUid);
                                                     // New hashes longer than 256 characters are counted
                                                     // as issues and not written, so the UPDATE never
                                                     // tries to store a value that long.
                                                     if (newHash.Length <= 256) {
-                                                        errorLog.WriteErrorLog($"Flagging {tableName}.{recordUUID}='{recordUid}' for update...");
-                                                        sqlCommands.Add($"UPDATE [{tableName}] SET [{recordHashType}] = '{newHash}'{updateRecordSql} WHERE [{recordUUID}] = '{recordUid}'");
+                                                        errorLog.WriteErrorLog($"Flagging {tableName}.{uidColumn}='{recordUid}' for update...");
+                                                        sqlCommands.Add($"UPDATE [{tableName}] SET [{hashColumn}] = '{newHash}'{updateRecordSql} WHERE [{uidColumn}] = '{recordUid}'");
 
                                                         if (isAdmin) {
                                                             // The admin account is also forced active and
                                                             // undeleted, so the reset password can be used to
                                                             // log in.
-                                                            sqlCommands.Add($"UPDATE [{tableName}] SET [lActive] = -1, [lDeleted] = 0 WHERE [{recordUUID}] = '{recordUid}'");
+                                                            sqlCommands.Add($"UPDATE [{tableName}] SET [lActive] = -1, [lDeleted] = 0 WHERE [{uidColumn}] = '{recordUid}'");
                                                         }
 
                                                         // Only rows that were actually rehashed reach the
@@ -432,7 +432,7 @@ namespace EncryptionUpdateTool {
                                                         }
                                                     } else {
                                                         issueCount++;
-                                                        errorLog.WriteErrorLog($"ISSUE: The new hash exceeds the maximum length for {tableName}.{recordUUID}='{recordUid}' (new hash: {newHash}) {cActive} {cDeleted}");
+                                                        errorLog.WriteErrorLog($"ISSUE: The new hash exceeds the maximum length for {tableName}.{uidColumn}='{recordUid}' (new hash: {newHash}) {cActive} {cDeleted}");
                                                     }
                                                 }
                                             } else {
@@ -446,7 +446,7 @@ namespace EncryptionUpdateTool {
                                                 // hash is computed from partial data.
                                                 if (dataLength != actualLength) {
                                                     issueCount++;
-                                                    errorLog.WriteErrorLog($"ISSUE: Unable to read the data from {tableName}.{recordUUID}='{recordUid}' (expected: {dataLength} read: {actualLength}) {cActive} {cDeleted}");
+                                                    errorLog.WriteErrorLog($"ISSUE: Unable to read the data from {tableName}.{uidColumn}='{recordUid}' (expected: {dataLength} read: {actualLength}) {cActive} {cDeleted}");
                                                 } else {
                                                     var oldMd5 = Encryption.Encryption.ComputeMD5(configFileBytes);
 
@@ -461,25 +461,25 @@ namespace EncryptionUpdateTool {
                                                             consoleMessage += $" New hash will not be calculated";
                                                         }
 
-                                                        consoleMessage = $"{consoleMessage} for {tableName}.{recordUUID}='{recordUid}' (database: {oldHash} calculated: {oldMd5}) {cActive} {cDeleted}";
+                                                        consoleMessage = $"{consoleMessage} for {tableName}.{uidColumn}='{recordUid}' (database: {oldHash} calculated: {oldMd5}) {cActive} {cDeleted}";
                                                         errorLog.WriteErrorLog(consoleMessage);
                                                     }
 
                                                     if (oldMd5 == oldHash || forceNewHash) {
-                                                        errorLog.WriteErrorLog($"Computing new FIPS-compliant hash value for {tableName}.{recordUUID}='{recordUid}'...");
+                                                        errorLog.WriteErrorLog($"Computing new FIPS-compliant hash value for {tableName}.{uidColumn}='{recordUid}'...");
                                                         var newMd5 = Encryption.FIPS.Encryption.ComputeHash(configFileBytes);
                                                         if (newMd5.Length <= 256) {
-                                                            errorLog.WriteErrorLog($"Flagging {tableName}.{recordUUID}='{recordUid}' for update...");
-                                                            sqlCommands.Add($"UPDATE {tableName} SET [cMd5] = '{newMd5}'{updateRecordSql} WHERE [{recordUUID}] = '{recordUid}'");
+                                                            errorLog.WriteErrorLog($"Flagging {tableName}.{uidColumn}='{recordUid}' for update...");
+                                                            sqlCommands.Add($"UPDATE {tableName} SET [cMd5] = '{newMd5}'{updateRecordSql} WHERE [{uidColumn}] = '{recordUid}'");
                                                         } else {
                                                             issueCount++;
-                                                            errorLog.WriteErrorLog($"ISSUE: The new hash exceeds the maximum length for {tableName}.{recordUUID}='{recordUid}' (new hash: {newMd5}) {cActive} {cDeleted}");
+                                                            errorLog.WriteErrorLog($"ISSUE: The new hash exceeds the maximum length for {tableName}.{uidColumn}='{recordUid}' (new hash: {newMd5}) {cActive} {cDeleted}");
                                                         }
                                                     }
                                                 }
                                             }
                                         } else {
-                                            errorLog.WriteErrorLog($"FIPS compliant hash has already been generated for {tableName}.{recordUUID}='{recordUid}'...");
+                                            errorLog.WriteErrorLog($"FIPS compliant hash has already been generated for {tableName}.{uidColumn}='{recordUid}'...");
                                         }
 
                                         currentRecord++;
@@ -560,9 +560,8 @@ namespace EncryptionUpdateTool {
                         }
                     }
                 }
-            } catch (Exception e2) {
-                var message = e2.Message.ToString();
-                exit(message);
+            } catch (Exception ex) {
+                exit(ex.Message);
             }
         }
 
@@ -722,7 +721,7 @@ namespace EncryptionUpdateTool {
         /// server. The version check treats null as invalid.
         /// </summary>
         private string getSourceConnectionString() {
-            var database = SelectedSourceDatabase.Text.ToString();
+            var database = SelectedSourceDatabase.Text;
             if (availableDatabases == null) {
                 return null;
             }
