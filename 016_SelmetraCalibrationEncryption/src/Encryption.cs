@@ -296,16 +296,11 @@ namespace Selmetra.Calibration.Encryption
                 {
                     using (var cs = new CryptoStream(ms, decryptor, CryptoStreamMode.Read))
                     {
-                        var plainTextBytes = new byte[cipherTextBytes.Length];
-                        var decryptedByteCount = 0;
-                        int bytesRead;
-                        while ((bytesRead = cs.Read(plainTextBytes, decryptedByteCount, plainTextBytes.Length - decryptedByteCount)) > 0)
+                        using (var output = new MemoryStream())
                         {
-                            decryptedByteCount += bytesRead;
+                            cs.CopyTo(output);
+                            return output.ToArray();
                         }
-                        var returnBytes = new byte[decryptedByteCount];
-                        Array.Copy(plainTextBytes, returnBytes, returnBytes.Length);
-                        return returnBytes;
                     }
                 }
             }
