@@ -49,15 +49,15 @@ namespace MetCalInstrumentLibrary.GeneralControls
         {
             this.InitializeComponent();
 
-            // The bindings for AssetNumber, the foreground and the button visibilities all resolve
-            // against this control.
-            DataContext = this;
-            
             //Determine their visibility
             this.EditAssetInfoVisibility = Metcal.RunTime.UseMetConnect ? Visibility.Visible : Visibility.Collapsed;
             // These two properties do not raise change notification, so they must be set before
             // the bindings read them here in the constructor.
             this.SelectAssetBarcodeVisibility = Metcal.RunTime.UseMetTeam ? Visibility.Visible : Visibility.Collapsed;
+
+            // The bindings for AssetNumber, the foreground and the button visibilities all resolve
+            // against this control.
+            DataContext = this;
 
             //When the asset number input box gets the keyboard focus, select all the text in the box
             assetNum.GotKeyboardFocus += (source, args) =>
