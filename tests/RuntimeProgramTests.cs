@@ -83,7 +83,13 @@ namespace Metcal.Tests
             var viewModel = (MCRuntimeViewModel)FormatterServices.GetUninitializedObject(typeof(MCRuntimeViewModel));
             typeof(MCRuntimeViewModel).GetField("_runner", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(viewModel, new CommandRunner(events));
 
+            // The start sets the mode the settings file holds (real): the engine stays out of demo mode.
+            bool engineDemo = Module1.demo_mode();
+            typeof(MCRuntimeViewModel).GetMethod("SetSimulationStatus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewModel, null);
+            Assert.Equal(engineDemo, Module1.demo_mode());
+
             viewModel.ToggleSimulationMode();
+            Assert.NotEqual(engineDemo, Module1.demo_mode());
             var reread = new MetcalConfigurationManager(MetcalConfigurationManager.Instance.FileName);
             Assert.True(reread.LoadSettings());
             Assert.Equal("demo", reread.SimulationMode);
@@ -91,7 +97,8 @@ namespace Metcal.Tests
             viewModel.ToggleSimulationMode();
             Assert.True(reread.LoadSettings());
             Assert.Equal("real", reread.SimulationMode);
-            Assert.Equal(2, events.Messages.Count);
+            Assert.Equal(engineDemo, Module1.demo_mode());
+            Assert.Equal(3, events.Messages.Count);
         }
 
         // Takes what the screens publish without handing it to WPF's dispatcher.
@@ -135,6 +142,9 @@ namespace Metcal.Tests
             Assert.False(CommonTools.LaunchedUsingUrlProtocolHandler);
             Assert.Equal("bob", Cmd.UserName);
             Assert.Equal("A17", Cmd.Asset);
+
+            // The program's name as Windows usually spells it.
+            Assert.Equal("-w WO-9", LogOn("/opt/runtime/Mcrt.exe", "-w", "WO-9"));
         }
     }
 }

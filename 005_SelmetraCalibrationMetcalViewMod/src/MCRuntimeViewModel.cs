@@ -399,7 +399,7 @@ namespace Selmetra.Calibration.Metcal.ViewModels
             // full path up to and including Mcrt.exe  This will
             // allow us to parse the command line parameters that
             // come after Mcrt.exe
-            if (commandLine.Contains("mcrt.exe"))
+            if (commandLine.IndexOf("mcrt.exe", StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
                 int index = commandLine.IndexOf("mcrt.exe", StringComparison.InvariantCultureIgnoreCase) + ("mcrt.exe").Length + 1; // +1 to also skip past the space after mcrt.exe
                 int length = commandLine.Length - index;
@@ -1032,16 +1032,20 @@ namespace Selmetra.Calibration.Metcal.ViewModels
                 return _showSimulationImage;
             }
 
-            // The setter has side effects on every assignment, including the one during startup:
-            // it toggles the runtime demo mode rather than setting it, so the stored value and
-            // engine state stay aligned only if each assignment corresponds to a real flip.
+            // The setter has side effects on every assignment, including the one during startup.
+            // It toggles the runtime demo mode rather than setting it, so it toggles only when the
+            // value flips; the engine starts out of demo mode, as this field does.
             set
             {
+                bool isFlip = _showSimulationImage != value;
                 _showSimulationImage = value;
 
                 this.NotifyOfPropertyChange(() => this.ShowSimulationImage);
 
-                global::Metcal.RunTime.ToggleDemoMode();
+                if (isFlip)
+                {
+                    global::Metcal.RunTime.ToggleDemoMode();
+                }
                 // The mode SetSimulationStatus reads at the next start, saved before the files are persisted.
                 MetcalConfigurationManager.Instance.SimulationMode = value ? "demo" : "real";
                 MetcalConfigurationManager.Instance.SaveSetting(Configuration.Enums.MetcalIniKey.SimulationMode);
